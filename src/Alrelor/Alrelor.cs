@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 
-namespace Alrelor
+namespace Seicomm
 {
-    public partial class Alrelor : Form
+    public partial class Seicomm : Form
     {
         /// <summary>
         /// Static, so this flag and both lists below are shared by every form instance for the life

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SQLite;
 using System.Windows.Forms;
 
-namespace Alrelor
+namespace Seicomm
 {
     /// <summary>
     /// Each call opens and disposes its own connection, built from the connection string read once

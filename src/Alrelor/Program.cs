@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace Alrelor
+namespace Seicomm
 {
     internal static class Program
     {
@@ -15,7 +15,7 @@ namespace Alrelor
             // Must run before any window is created, otherwise it throws
             // InvalidOperationException.
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Alrelor());
+            Application.Run(new Seicomm());
         }
     }
 }

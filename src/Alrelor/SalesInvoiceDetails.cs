@@ -5,7 +5,7 @@ using System.IO;
 using System.Net.Http;
 using System.Windows.Forms;
 
-namespace Alrelor
+namespace Seicomm
 {
     /// <summary>
     /// Dialog that shows one sales invoice: local data on the left, the e-invoicing server's record
@@ -104,7 +104,7 @@ namespace Alrelor
                 })
             {
                 if (label != null)
-                    label.Text = TextConversion.Translate(Alrelor.SalesInvoicesTableHeaderNameSrb[i], Alrelor.SalesInvoicesTableHeaderNameEng[i]);
+                    label.Text = TextConversion.Translate(Seicomm.SalesInvoicesTableHeaderNameSrb[i], Seicomm.SalesInvoicesTableHeaderNameEng[i]);
 
                 action(Values[i]);
             }

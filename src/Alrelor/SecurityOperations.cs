@@ -4,7 +4,7 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Numerics;
 
-namespace Alrelor
+namespace Seicomm
 {
   internal static class SecurityOperations
   {

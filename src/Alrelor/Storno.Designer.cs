@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace Alrelor
+namespace Seicomm
 {
     partial class Storno
     {

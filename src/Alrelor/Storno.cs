@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace Alrelor
+namespace Seicomm
 {
     public partial class Storno : Form
     {

@@ -7,7 +7,7 @@ using System.Security.Claims;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
-namespace Alrelor
+namespace Seicomm
 {
   internal class SystemOperations
   {

@@ -5,7 +5,7 @@ using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace Alrelor
+namespace Seicomm
 {
     public class XmlFileAnalyzer : Form
     {
@@ -413,7 +413,7 @@ namespace Alrelor
             // ImportPictureBox
             // 
             this.ImportPictureBox.Anchor = AnchorStyles.Left;
-            this.ImportPictureBox.Image = global::Alrelor.Properties.Resources._1366500230562452619free_blue_button_icons_import_md;
+            this.ImportPictureBox.Image = global::Seicomm.Properties.Resources._1366500230562452619free_blue_button_icons_import_md;
             this.ImportPictureBox.Location = new Point(10, 25);
             this.ImportPictureBox.Name = "ImportPictureBox";
             this.ImportPictureBox.Size = new Size(87, 80);
@@ -484,7 +484,7 @@ namespace Alrelor
             this.AutoScaleDimensions = new SizeF(7F, 14F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.SteelBlue;
-            this.BackgroundImage = global::Alrelor.Properties.Resources.XmlAnBckgrnd;
+            this.BackgroundImage = global::Seicomm.Properties.Resources.XmlAnBckgrnd;
             this.BackgroundImageLayout = ImageLayout.Stretch;
             this.ClientSize = new Size(1008, 729);
             this.Controls.Add(this.LoadingPanel);

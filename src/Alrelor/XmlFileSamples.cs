@@ -1,4 +1,4 @@
-namespace Alrelor
+namespace Seicomm
 {
     using System;
     using System.IO;
@@ -375,7 +375,7 @@ namespace Alrelor
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.SteelBlue;
-            this.BackgroundImage = global::Alrelor.Properties.Resources.XmlSmpBckgrnd_inv;
+            this.BackgroundImage = global::Seicomm.Properties.Resources.XmlSmpBckgrnd_inv;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(1008, 729);
             this.Controls.Add(this.XmlFileTypeComboBox);

@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
-using MLib;
 using System.IO;
+using System.IO.Compression;
 using System.Xml;
 using System.Xml.Linq;
 using System.Windows.Forms;

@@ -113,7 +113,7 @@ namespace Seicomm
                 // The whole file is read and deserialized on each call. The result replaces the
                 // shared list.
                 AllRegisteredJson = System.IO.File.ReadAllText(ConfigurationSettings.JsonRegistered);
-                allRegistered = Newtonsoft.Json.JsonConvert.DeserializeObject<System.Collections.Generic.List<Seicomm.RegisteredCompany>>(AllRegisteredJson);
+                allRegistered = Newtonsoft.Json.JsonConvert.DeserializeObject<System.Collections.Generic.List<RegisteredCompany>>(AllRegisteredJson);
 
                 // DataSource must be cleared first, because Rows.Clear on a data-bound grid
                 // throws.

@@ -15,16 +15,10 @@ using System.Security.Policy;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Seicomm.GUI;
 using static Seicomm.TextConversion;
 using static Seicomm.Operations;
 using static Seicomm.GlobalSettings;
 using static Seicomm.ConfigurationSettings;
-using static Seicomm.CultureSettings;
-using static Seicomm.GlobalConstants;
-using static Seicomm.TaxData;
-using static GeneralSaveState.GeneralSaveState;
-using SeicommLibrary;
 using System.Xml;
 
 #endregion
