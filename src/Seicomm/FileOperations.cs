@@ -124,7 +124,7 @@ namespace Seicomm
             if (string.IsNullOrEmpty(NetOperations.xmlPostDataScheme.ID))
                 return 32; // Prazan ID dokumenta > Odbijen
 
-            if(DataBaseOperations.Check("Invoices", "LocalInternalId", NetOperations.xmlPostDataScheme.ID))
+            if(DataBaseOperations.Check(GlobalSettings.SalesInvoicesTable, "LocalInternalId", NetOperations.xmlPostDataScheme.ID))
                 return 32; // If this doc. already exists > Odbijen
 
             if (string.IsNullOrEmpty(NetOperations.xmlPostDataScheme.IssueDate))

@@ -27,7 +27,7 @@ namespace Seicomm
 
         internal bool TestCon;
 
-        public string demoIndicator = "";
+        public string demoIndicator = GlobalSettings.demoIndicator;
 
         public RegisteredCompanies()
         {

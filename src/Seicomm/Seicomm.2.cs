@@ -94,11 +94,13 @@ namespace Seicomm
         }
 
         /// <summary>
-        /// Only raises the flag; the list itself is rebuilt by PopulateReadyInvoicesListBox.
+        /// Only raises the flags; the list itself is rebuilt by PopulateReadyInvoicesListBox, and a
+        /// new file is sent by ActiveTask in autopilot mode.
         /// </summary>
         private void OnInputChanged(object source, FileSystemEventArgs e)
         {
             GlobalSettings.InputForProcess = true;
+            if (e.ChangeType == WatcherChangeTypes.Created) AutoSendPending = true;
         }
 
         /// <summary>
@@ -276,6 +278,7 @@ namespace Seicomm
                 SeicommStatusLabel.Text = AutomaticText;
             ConfigurationSettings.UpdateSetting("Automatization", AutomatizationToolStripMenuItem.Checked.ToString());
             PopulateReadyInvoicesListBox();
+            AutoSendPending = AutomatizationToolStripMenuItem.Checked;
         }      
 
         private void RegisteredCompaniesToolStripMenuItem_Click(object sender, EventArgs e)

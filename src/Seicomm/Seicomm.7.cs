@@ -1211,6 +1211,8 @@ namespace Seicomm
             this.ReadyBox.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
             this.ReadyBox.Size = new System.Drawing.Size(292, 38);
             this.ReadyBox.TabIndex = 68;
+            this.ReadyBox.DragDrop += new System.Windows.Forms.DragEventHandler(this.ReadyBox_DragDrop);
+            this.ReadyBox.DragEnter += new System.Windows.Forms.DragEventHandler(this.ReadyBox_DragEnter);
             // 
             // WebShopQrCodePictureBox
             // 
@@ -1226,6 +1228,7 @@ namespace Seicomm
             this.WebShopQrCodePictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.WebShopQrCodePictureBox.TabIndex = 65;
             this.WebShopQrCodePictureBox.TabStop = false;
+            this.WebShopQrCodePictureBox.Click += new System.EventHandler(this.WebShopQrCodePictureBox_Click);
             // 
             // WebSiteLabel
             // 
@@ -1240,6 +1243,9 @@ namespace Seicomm
             this.WebSiteLabel.TabIndex = 64;
             this.WebSiteLabel.Text = "www.eldavan.example";
             this.WebSiteLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.WebSiteLabel.Click += new System.EventHandler(this.WebSiteLabel_Click);
+            this.WebSiteLabel.MouseEnter += new System.EventHandler(this.WebSiteLabel_MouseEnter);
+            this.WebSiteLabel.MouseLeave += new System.EventHandler(this.WebSiteLabel_MouseLeave);
             // 
             // CompanyLabel
             // 

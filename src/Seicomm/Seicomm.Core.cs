@@ -345,6 +345,13 @@ namespace Seicomm
             // only work left is the clock.
             if (GlobalSettings.InputForProcess) PopulateReadyInvoicesListBox();
             if (GlobalSettings.ErrorWhileProcess) PopulateFailedInvoicesListBox();
+            // In autopilot mode the waiting invoices are sent without questions once a new one
+            // arrives, and at start.
+            if (AutoSendPending && AutomatizationToolStripMenuItem.Checked && !AsyncActive && NetOperations.ApiSerialKey != "")
+            {
+                AutoSendPending = false;
+                SendAllInvoices();
+            }
             // While the autopilot item is checked, the status label is left alone instead of being
             // overwritten with the time each tick.
             if (!AutomatizationToolStripMenuItem.Checked)

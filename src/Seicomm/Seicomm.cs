@@ -21,6 +21,7 @@ namespace Seicomm
         private bool ForcedClose = false;
         internal FileSystemWatcher InputWatcher = new FileSystemWatcher();
         private bool AllowClose;
+        private bool AutoSendPending;
         public bool MaximizedWindow;
         public string SeiCommMessageTitle;
         public string SeiCommMessageBody;
@@ -463,6 +464,7 @@ namespace Seicomm
                         }
             }
 
+            AutoSendPending = AutomatizationToolStripMenuItem.Checked;
             Opacity = 100;
         }
 
