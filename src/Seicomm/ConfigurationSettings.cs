@@ -26,21 +26,21 @@ namespace Seicomm
         internal static string strLastSyncEndDate = Read("LastSyncEndDate");
         internal static string OwnXmlInvoicesInitDirectory = Read("OwnXmlInvoicesInitDirectory");
 
-        // Folders relative to the program's folder. All but LogDirectory end with a separator,
-        // since callers append file names directly.
-        internal static readonly string SalesReadyDirectory = Read("SalesReadyDirectory");
-        internal static readonly string SalesErrorDirectory = Read("SalesErrorDirectory");
-        internal static readonly string SalesCompletedDirectory = Read("SalesCompletedDirectory");
-        internal static readonly string SalesXmlDownloadDirectory = Read("SalesXmlDownloadDirectory");
-        internal static readonly string SalesPdfDirectory = Read("SalesPdfDirectory");
-        internal static readonly string PurchaseXmlDownloadDirectory = Read("PurchaseXmlDownloadDirectory");
-        internal static readonly string PurchasePdfDirectory = Read("PurchasePdfDirectory");
-        internal static readonly string XmlSamplesDirectory = Read("XmlSamplesDirectory");
-        internal static readonly string LogDirectory = Read("LogDirectory");
+        // Folders relative to the program's folder, written with '\' in the config file. All but
+        // LogDirectory end with a separator, since callers append file names directly.
+        internal static readonly string SalesReadyDirectory = Folder("SalesReadyDirectory");
+        internal static readonly string SalesErrorDirectory = Folder("SalesErrorDirectory");
+        internal static readonly string SalesCompletedDirectory = Folder("SalesCompletedDirectory");
+        internal static readonly string SalesXmlDownloadDirectory = Folder("SalesXmlDownloadDirectory");
+        internal static readonly string SalesPdfDirectory = Folder("SalesPdfDirectory");
+        internal static readonly string PurchaseXmlDownloadDirectory = Folder("PurchaseXmlDownloadDirectory");
+        internal static readonly string PurchasePdfDirectory = Folder("PurchasePdfDirectory");
+        internal static readonly string XmlSamplesDirectory = Folder("XmlSamplesDirectory");
+        internal static readonly string LogDirectory = Folder("LogDirectory");
 
-        internal static readonly string JsonRegisteredSubDir = Read("JsonRegisteredSubDir");
+        internal static readonly string JsonRegisteredSubDir = Folder("JsonRegisteredSubDir");
         internal static readonly string JsonRegisteredFile = Read("JsonRegisteredFile");
-        internal static readonly string CsvRegisteredSubDir = Read("CsvRegisteredSubDir");
+        internal static readonly string CsvRegisteredSubDir = Folder("CsvRegisteredSubDir");
         internal static readonly string CsvRegisteredFile = Read("CsvRegisteredFile");
         /// <summary>
         /// Set by the demo switch, which puts live and demo lists into separate files.
@@ -61,6 +61,11 @@ namespace Seicomm
         {
             var fileMap = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
             return ConfigurationManager.OpenMappedExeConfiguration(fileMap, ConfigurationUserLevel.None);
+        }
+
+        private static string Folder(string key)
+        {
+            return Read(key).Replace('\\', Path.DirectorySeparatorChar);
         }
 
         private static bool ReadBool(string key)

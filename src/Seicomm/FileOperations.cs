@@ -318,7 +318,7 @@ namespace Seicomm
 
         public static void WriteLogFile(string LogEntry)
         {
-            string LogPath = ConfigurationSettings.LogDirectory + "\\SeiLogFile" + DateTime.Today.ToString("yyyyMM") + ".txt";
+            string LogPath = Path.Combine(ConfigurationSettings.LogDirectory, "SeiLogFile" + DateTime.Today.ToString("yyyyMM") + ".txt");
             if (!File.Exists(LogPath))
                 LogEntry = TextConversion.Translate("ZalvoLix SEF komunikator mesečni log fajl", "ZalvoLix SEI commander monthly log file") + Environment.NewLine +
                     TextConversion.Translate("Kreiran: ", "Created on: ") + Operations.GetFormattedDateTime(System.DateTime.Now) + Environment.NewLine + "-----------------------------" + Environment.NewLine +

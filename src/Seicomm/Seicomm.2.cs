@@ -538,7 +538,7 @@ namespace Seicomm
                     // GetDirectoryName returns the folder without a trailing separator, so the
                     // destination is trimmed before comparing. All files picked in one dialog come
                     // from a single folder, so files[0] stands for all of them.
-                    if (String.Equals(sourceDir, destinationDir.TrimEnd('\\'), StringComparison.OrdinalIgnoreCase))
+                    if (String.Equals(sourceDir, destinationDir.TrimEnd(Path.DirectorySeparatorChar), StringComparison.OrdinalIgnoreCase))
                     {
                         MessageBox.Show(TextConversion.Translate("Ne može se kopirati iz direktorija u sebe.",
                             "Directory cannot be copied into itself."),
