@@ -104,7 +104,7 @@ namespace Seicomm
 
     public static bool GetStartUp()
     {
-      StartUp = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
+      StartUp = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
 
       if (StartUp.GetValue(AppName) == null)
         return false;

@@ -58,6 +58,8 @@ namespace Seicomm
             SendBoxInfoMessage.Show();
             ConversionBoxInfoMessage.Show();
             SalesInvoicesLayoutPanel.Show();
+            // Mono's table layout gives hidden controls a cell too, so the shown panel goes first.
+            MainTableLayoutPanel.Controls.SetChildIndex(SalesInvoicesLayoutPanel, 0);
             LoadSeiStatDataGridView();
         }
 
@@ -69,6 +71,7 @@ namespace Seicomm
             SendBoxInfoMessage.Hide();
             ConversionBoxInfoMessage.Hide();
             PurchaseInvoicesLayoutPanel.Show();
+            MainTableLayoutPanel.Controls.SetChildIndex(PurchaseInvoicesLayoutPanel, 0);
             LoadPurchaseInvoicesStatDataGridView();
         }
         #endregion RadioButtonFunctions

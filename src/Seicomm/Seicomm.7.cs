@@ -1125,8 +1125,8 @@ namespace Seicomm
             this.MainTableLayoutPanel.Controls.Add(this.WebSiteLabel, 1, 8);
             this.MainTableLayoutPanel.Controls.Add(this.CompanyLabel, 1, 7);
             this.MainTableLayoutPanel.Controls.Add(this.LogHistoryButton, 3, 6);
-            this.MainTableLayoutPanel.Controls.Add(this.PurchaseInvoicesLayoutPanel, 0, 4);
             this.MainTableLayoutPanel.Controls.Add(this.SalesInvoicesLayoutPanel, 0, 4);
+            this.MainTableLayoutPanel.Controls.Add(this.PurchaseInvoicesLayoutPanel, 0, 4);
             this.MainTableLayoutPanel.Controls.Add(this.LogBoxInformativeLabel, 1, 6);
             this.MainTableLayoutPanel.Controls.Add(this.LogBox, 1, 5);
             this.MainTableLayoutPanel.Controls.Add(this.PurchaseInvoicesBtn, 2, 3);
