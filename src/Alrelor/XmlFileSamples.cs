@@ -195,13 +195,11 @@ namespace Seicomm
             // page.
             if (NetOperations.RemoteFileExists(hyperLink))
             {
-                // The using block disposes the returned Process object; a null result from
-                // Process.Start is allowed in using.
-                using (Process.Start(hyperLink)) { }
+                Operations.OpenWithDefaultProgram(hyperLink);
             }
             else
             {
-                using (Process.Start("https://www.efaktura.gov.rs/")) { }
+                Operations.OpenWithDefaultProgram("https://www.efaktura.gov.rs/");
             }
         }
 

@@ -138,7 +138,7 @@ namespace Seicomm
             MinimizeBox = false;
             Name = "About";
             ShowIcon = false;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             Text = "O programu";
             Load += About_Load;
             tableLayoutPanel1.ResumeLayout(false);

@@ -311,19 +311,13 @@ namespace Seicomm
 
         public void WebSiteLabel_Click(object sender, EventArgs e)
         {
-            // On .NET Framework, Process.Start with a URL goes through the shell and opens the
-            // default browser. The using block releases the Process handle, and a null return is
-            // also accepted by using.
-            using (Process.Start("https://vendor.example/"))
-            {
-            }
+            // The URL opens in the default browser; where none opens it, the click does nothing.
+            Operations.OpenWithDefaultProgram("https://vendor.example/");
         }
 
         public void WebShopQrCodePictureBox_Click(object sender, EventArgs e)
         {
-            using (Process.Start("https://vendor.example/data/webshop.php?action=featured"))
-            {
-            }
+            Operations.OpenWithDefaultProgram("https://vendor.example/data/webshop.php?action=featured");
         }
 
         private void StartProgress(string ProgressName)

@@ -106,7 +106,7 @@ namespace Seicomm
                         TextConversion.Translate("Konfirmacija izlaza", "Exit confirmation"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
                     // Only Yes lets the close continue. No cancels it and skips the cleanup below.
-                    if (allowClosing == DialogResult.No)
+                    if (allowClosing != DialogResult.Yes)
                     {
                         e.Cancel = true;
                         return;

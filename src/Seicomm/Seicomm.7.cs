@@ -212,7 +212,7 @@ namespace Seicomm
             this.SalesInvoicesLayoutPanel.Controls.Add(this.SynchronizeSalesInvIconButton, 13, 2);
             this.SalesInvoicesLayoutPanel.Controls.Add(this.StornoIconButton, 10, 2);
             this.SalesInvoicesLayoutPanel.Controls.Add(this.GetSalesInvoiceXmlButton, 8, 2);
-            this.SalesInvoicesLayoutPanel.Controls.Add(this.ViewSalesInvDetailIconButton, 6, 2);
+            this.SalesInvoicesLayoutPanel.Controls.Add(this.ViewSalesInvDetailIconButton, 7, 2);
             this.SalesInvoicesLayoutPanel.Controls.Add(this.RegainSalesInvoiceNameButton, 6, 2);
             this.SalesInvoicesLayoutPanel.Controls.Add(this.RenameSalesInvoiceInDbButton, 5, 2);
             this.SalesInvoicesLayoutPanel.Controls.Add(this.GetSalesInvoicePdfButton, 9, 2);
@@ -906,7 +906,6 @@ namespace Seicomm
             // AutomatizationToolStripMenuItem
             // 
             this.AutomatizationToolStripMenuItem.CheckOnClick = true;
-            this.AutomatizationToolStripMenuItem.Enabled = false;
             this.AutomatizationToolStripMenuItem.Name = "AutomatizationToolStripMenuItem";
             this.AutomatizationToolStripMenuItem.Size = new System.Drawing.Size(280, 22);
             this.AutomatizationToolStripMenuItem.Text = "Autopilot";

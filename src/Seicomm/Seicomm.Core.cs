@@ -332,7 +332,7 @@ namespace Seicomm
                     MessageBox.Show(SeiCommMessageBody, SeiCommMessageTitle, MessageBoxButtons.OK,
                                     MessageBoxIcon.Warning);
                 else
-                    SeiCommNotifyIcon.ShowBalloonTip(3000, SeiCommMessageBody, SeiCommMessageTitle,
+                    SeiCommNotifyIcon.ShowBalloonTip(3000, SeiCommMessageTitle, SeiCommMessageBody,
                                                      ToolTipIcon.Warning);
             }
 

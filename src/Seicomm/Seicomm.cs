@@ -218,6 +218,8 @@ namespace Seicomm
         private void Seicomm_Load(object sender, EventArgs e)
         {
             AdaptScreenSize();
+            // Set before the window is shown as well: under Mono a window maximized only in Shown stays normal.
+            if (ConfigurationSettings.MaximizedScreenAtStart) WindowState = FormWindowState.Maximized;
 
             ConfigurationSettings.GetLanguageIndex();
             // Each language name goes to one menu item. The dropdown needs at least
@@ -441,7 +443,7 @@ namespace Seicomm
             if (ConfigurationSettings.StartHidden)
             {
                 HideForm();
-                SeiCommNotifyIcon.ShowBalloonTip(3000, "Aplikacija ZalvoLix SEF komunikator radi u pozadini...", "Informacija", ToolTipIcon.Info);
+                SeiCommNotifyIcon.ShowBalloonTip(3000, "Informacija", "Aplikacija ZalvoLix SEF komunikator radi u pozadini...", ToolTipIcon.Info);
             }
 
 
