@@ -53,6 +53,9 @@ namespace Seicomm
         internal static string InternetTestLink = Setting("InternetTestLink");
         private static string BaseUrl = "";
 
+        private static readonly string[] SalesColumns = { "LocalInternalId", "BuyerName", "BuyerRegistrationNumber", "BuyerVatRegistrationNumber",
+            "TotalAmount", "Currency", "DocumentNumber", "DueDate", "InvoiceId", "SalesInvoiceId", "PurchaseInvoiceId", "Status", "InvoiceAccess", "InvoiceToSeiPass" };
+
         private static readonly string[] PurchaseColumns = { "InvoiceId", "GlobUniqId", "DocumentNumber", "DocumentType", "CirInvoiceId", "Status",
             "SupplierName", "SupplierRegistrationNumber", "SupplierVatRegistrationNumber", "Amount", "SumWithoutVat", "VatAmount", "RoundingAmount",
             "Currency", "DeliveryDate", "PrepaymentDate", "DueDate", "DateOfReduction", "SentDate", "Comment", "CirStatus", "Version",
@@ -163,17 +166,8 @@ namespace Seicomm
             JObject ids = answer.Json as JObject;
             string now = DbNow();
             var x = xmlPostDataScheme;
-            DataBaseOperations.Query("INSERT INTO " + GlobalSettings.SalesInvoicesTable +
-                " (LocalInternalId, BuyerName, BuyerRegistrationNumber, BuyerVatRegistrationNumber, TotalAmount, Currency, DocumentNumber, DueDate, InvoiceId, SalesInvoiceId, PurchaseInvoiceId, Status, InvoiceAccess, InvoiceToSeiPass)" +
-                " VALUES (@LocalInternalId, @BuyerName, @BuyerRegistrationNumber, @BuyerVatRegistrationNumber, @TotalAmount, @Currency, @DocumentNumber, @DueDate, @InvoiceId, @SalesInvoiceId, @PurchaseInvoiceId, @Status, @InvoiceAccess, @InvoiceToSeiPass)",
-                new Dictionary<string, object>
-                {
-                    { "@LocalInternalId", x.ID }, { "@BuyerName", x.BuyerName }, { "@BuyerRegistrationNumber", x.BuyerRegistrationNumber },
-                    { "@BuyerVatRegistrationNumber", x.BuyerVatRegistrationNumber }, { "@TotalAmount", x.TotalAmount }, { "@Currency", x.Currency },
-                    { "@DocumentNumber", x.DocumentNumber }, { "@DueDate", x.DueDate }, { "@InvoiceId", Text(ids, "InvoiceId") },
-                    { "@SalesInvoiceId", Text(ids, "SalesInvoiceId") }, { "@PurchaseInvoiceId", Text(ids, "PurchaseInvoiceId") },
-                    { "@Status", "Sent" }, { "@InvoiceAccess", now }, { "@InvoiceToSeiPass", now }
-                });
+            InsertSalesRow(x.ID, x.BuyerName, x.BuyerRegistrationNumber, x.BuyerVatRegistrationNumber, x.TotalAmount, x.Currency, x.DocumentNumber,
+                x.DueDate, Text(ids, "InvoiceId"), Text(ids, "SalesInvoiceId"), Text(ids, "PurchaseInvoiceId"), "Sent", now, now);
             return 200;
         }
 
@@ -241,18 +235,19 @@ namespace Seicomm
             }
             var x = xmlGetDataScheme;
             string sent = DbDate(x.SendingDate);
-            bool inserted = DataBaseOperations.Query("INSERT INTO " + GlobalSettings.SalesInvoicesTable +
-                " (LocalInternalId, BuyerName, BuyerRegistrationNumber, BuyerVatRegistrationNumber, TotalAmount, Currency, DocumentNumber, DueDate, InvoiceId, SalesInvoiceId, PurchaseInvoiceId, Status, InvoiceAccess, InvoiceToSeiPass)" +
-                " VALUES (@LocalInternalId, @BuyerName, @BuyerRegistrationNumber, @BuyerVatRegistrationNumber, @TotalAmount, @Currency, @DocumentNumber, @DueDate, @InvoiceId, @SalesInvoiceId, @PurchaseInvoiceId, @Status, @InvoiceAccess, @InvoiceToSeiPass)",
-                new Dictionary<string, object>
-                {
-                    { "@LocalInternalId", x.ID }, { "@BuyerName", x.BuyerName }, { "@BuyerRegistrationNumber", x.BuyerRegistrationNumber },
-                    { "@BuyerVatRegistrationNumber", x.BuyerVatRegistrationNumber }, { "@TotalAmount", x.TotalAmount }, { "@Currency", x.Currency },
-                    { "@DocumentNumber", x.DocumentNumber }, { "@DueDate", x.DueDate }, { "@InvoiceId", Text(answer.Json, "InvoiceId") },
-                    { "@SalesInvoiceId", salesInvoiceId }, { "@PurchaseInvoiceId", x.PurchaseInvoiceId },
-                    { "@Status", Text(answer.Json, "Status") }, { "@InvoiceAccess", sent }, { "@InvoiceToSeiPass", sent }
-                });
+            bool inserted = InsertSalesRow(x.ID, x.BuyerName, x.BuyerRegistrationNumber, x.BuyerVatRegistrationNumber, x.TotalAmount, x.Currency, x.DocumentNumber,
+                x.DueDate, Text(answer.Json, "InvoiceId"), salesInvoiceId, x.PurchaseInvoiceId, Text(answer.Json, "Status"), sent, sent);
             return inserted ? 200 : 500;
+        }
+
+        /// <summary>Inserts a sales row; the values come in the order of SalesColumns.</summary>
+        private static bool InsertSalesRow(params object[] values)
+        {
+            var parameters = new Dictionary<string, object>();
+            for (int i = 0; i < SalesColumns.Length; i++)
+                parameters["@" + SalesColumns[i]] = values[i];
+            string columns = string.Join(", ", SalesColumns);
+            return DataBaseOperations.Query("INSERT INTO " + GlobalSettings.SalesInvoicesTable + " (" + columns + ") VALUES (@" + columns.Replace(", ", ", @") + ")", parameters);
         }
 
         private static void UpdateSalesStatus(string salesInvoiceId, string status)
