@@ -51,8 +51,9 @@ namespace Seicomm
         }
 
         /// <summary>
-        /// Serbian name of a status of the service. The English word stays in brackets, since the
-        /// grids test statuses by it; Storno is the same word in both languages.
+        /// Serbian name of a status of the service, in brackets after the English word: the grids
+        /// test statuses by the English word, and a second pass reads it first again after a
+        /// language switch. Storno is the same word in both languages.
         /// </summary>
         internal static string StatusNameAlterSerbian(string status)
         {
@@ -72,7 +73,7 @@ namespace Seicomm
                 case "Unknown": serbian = "Nepoznat"; break;
                 default: return status;
             }
-            return TextConversion.Translate(serbian, null) + " (" + status + ")";
+            return status + " (" + TextConversion.Translate(serbian, null) + ")";
         }
 
         internal static string LeftStr(string text, int length)

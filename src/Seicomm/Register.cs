@@ -99,13 +99,13 @@ namespace Seicomm
 
         private void Register_Load(object sender, EventArgs e)
         {
-            Text = TextConversion.Translate(Text, "Registration");
-            Title.Text = TextConversion.Translate(Title.Text, "Registration of the program");
-            OwnerLabel.Text = TextConversion.Translate(OwnerLabel.Text, "Owner");
-            RegKeyLabel.Text = TextConversion.Translate(RegKeyLabel.Text, "Registration key");
-            MachineCodeLabel.Text = TextConversion.Translate(MachineCodeLabel.Text, "Computer code");
-            RegisterButton.Text = TextConversion.Translate(RegisterButton.Text, "Register");
-            CancelRegisterButton.Text = TextConversion.Translate(CancelRegisterButton.Text, "Cancel");
+            Text = TextConversion.Translate("Registracija", "Registration");
+            Title.Text = TextConversion.Translate("Registracija programa", "Registration of the program");
+            OwnerLabel.Text = TextConversion.Translate("Vlasnik", "Owner");
+            RegKeyLabel.Text = TextConversion.Translate("Registracioni ključ", "Registration key");
+            MachineCodeLabel.Text = TextConversion.Translate("Kod računara", "Computer code");
+            RegisterButton.Text = TextConversion.Translate("Registruj", "Register");
+            CancelRegisterButton.Text = TextConversion.Translate("Odustani", "Cancel");
             MachineCodeTextBox.Text = MachineCode();
         }
 

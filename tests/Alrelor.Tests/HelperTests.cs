@@ -78,7 +78,7 @@ namespace Seicomm.Tests
         public void SerbianStatusKeepsTheEnglishWord()
         {
             ConfigurationSettings.LanguageIndex = 1;
-            Assert.Equal("Prihvaćena (Approved)", Operations.StatusNameAlterSerbian("Approved"));
+            Assert.Equal("Approved (Prihvaćena)", Operations.StatusNameAlterSerbian("Approved"));
             Assert.Equal("Storno", Operations.StatusNameAlterSerbian("Storno"));
         }
     }

@@ -104,7 +104,7 @@ namespace Seicomm.Tests
             app.WaitFor(() => (string)MainWindow.SalesRow(number)["Status"] == "Approved", "the new status");
             app.Idle();
             app.Select(SalesGrid, 0, number);
-            Assert.Equal("Prihvaćena (Approved)", app.Ui(() => app.Get<DataGridView>(SalesGrid).SelectedRows[0].Cells["Status"].Value));
+            Assert.Equal("Approved (Prihvaćena)", app.Ui(() => app.Get<DataGridView>(SalesGrid).SelectedRows[0].Cells["Status"].Value));
         }
 
         [Fact]
@@ -366,6 +366,18 @@ namespace Seicomm.Tests
                 app.ClickMenu(item);
                 Assert.Equal(title, app.Get<Label>("Title").Text);
                 Assert.Equal(ConfigurationSettings.LanguageIndex.ToString(), ConfigurationSettings.Read("Language"));
+            }
+        }
+
+        [Fact]
+        public void LanguageSwitchRenamesTheShownStatuses()
+        {
+            string number = app.SendInvoice();
+            app.SelectSales(number);
+            foreach (var (item, status) in new[] { ("SerbianLatinToolStripMenuItem", "Sent (Poslata)"), ("EnglishToolStripMenuItem", "Sent"), ("SerbianCyrillicToolStripMenuItem", "Sent (Послата)"), ("SerbianLatinToolStripMenuItem", "Sent (Poslata)") })
+            {
+                app.ClickMenu(item);
+                Assert.Equal(status, app.Ui(() => app.Get<DataGridView>(SalesGrid).SelectedRows[0].Cells["Status"].Value));
             }
         }
 
