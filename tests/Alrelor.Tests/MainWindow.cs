@@ -60,16 +60,20 @@ namespace Seicomm.Tests
             {
                 Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
                 Application.ThreadException += (s, e) => Errors.Add(e.Exception);
-                Form = new Seicomm();
-                var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += AnswerModals;
-                timer.Start();
-                Form.Shown += (s, e) => shown.Set();
-                Application.Run(Form);
+                try
+                {
+                    Form = new Seicomm();
+                    var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                    timer.Tick += AnswerModals;
+                    timer.Start();
+                    Form.Shown += (s, e) => shown.Set();
+                    Application.Run(Form);
+                }
+                catch (Exception ex) { Errors.Add(ex); }
             });
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
-            Assert.True(shown.WaitOne(60000), "the main window did not show");
+            Assert.True(shown.WaitOne(60000), "the main window did not show: " + string.Join("; ", Errors.Concat<object>(Boxes)));
             Idle();
         }
 
