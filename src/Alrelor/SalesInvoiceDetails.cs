@@ -157,8 +157,8 @@ namespace Seicomm
             {
                 Operations.OpenWithDefaultProgram(PdfPath);
                 //After successful check (200), update the status on this form
-                await NetOperations.GetPurchaseInvoiceData(SalesInvoiceId);
-                Status = NetOperations.GetPurchaseInvoiceInfo.Status;
+                if (await NetOperations.GetPurchaseInvoiceData(SalesInvoiceId) == 200)
+                    StatusLabel.Text = Status = NetOperations.GetPurchaseInvoiceInfo.Status;
             }
             else if (result == 202)
                 MessageBox.Show(TextConversion.Translate("Pdf se još generiše na serveru. Pokušajte ponovo za par sekundi.", "The PDF is still being generated on the server. Please try again in a few seconds."), TextConversion.Translate("Generisanje u toku", "Generation in progress"), MessageBoxButtons.OK, MessageBoxIcon.Information);

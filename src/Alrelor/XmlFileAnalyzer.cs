@@ -153,8 +153,9 @@ namespace Seicomm
             else // test connection failed
             {
                 // Keeps the panel with the red connection message on screen for 3 seconds before
-                // it is hidden.
+                // it is hidden; Refresh then tries again.
                 await Task.Delay(3000);
+                RefreshButton.Enabled = true;
             }
 
             LoadingPanel.Visible = false;

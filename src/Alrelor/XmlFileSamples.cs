@@ -127,6 +127,8 @@ namespace Seicomm
                 }
                 catch (Exception ex)
                 {
+                    XmlFileViewBox.Text = "";
+                    CopyButton.Enabled = false;
                     MessageBox.Show(TextConversion.Translate("Greška tokom učitavanja sadržaja datoteke. \r\n" +
                         "Pokušajte otvoriti datoteku kliknući na dugme 'Otvori' na dnu. \r\n\r\n",
 

@@ -81,6 +81,9 @@ namespace Seicomm
                             string destinationPath = Path.GetFullPath(Path.Combine(baseFolder, entry.FullName));
                             if (!destinationPath.StartsWith(baseFolder, StringComparison.OrdinalIgnoreCase))
                                 return false; // entry would be written outside the target folder
+                            if (entry.Name == "")
+                                continue; // a folder entry
+                            Directory.CreateDirectory(Path.GetDirectoryName(destinationPath));
                             entry.ExtractToFile(destinationPath);
                         }
                     }
@@ -159,7 +162,6 @@ namespace Seicomm
                         break; // stop the loop because of exception, do not touch the doc
                     element.Value = PDF2Binary(txt);
                     doc.Save(XmlFilePath);
-                    ret = 0;
                 }
                 else
                     ret = 4;
@@ -225,10 +227,10 @@ namespace Seicomm
             NetOperations.xmlGetDataScheme.ID = GetInvoiceInternalId(doc);
             
             var PurchaseInvoiceId = from element in doc.Descendants() where element.Name == env + "PurchaseInvoiceId" select element;
-            NetOperations.xmlGetDataScheme.PurchaseInvoiceId = PurchaseInvoiceId.FirstOrDefault().Value;
+            NetOperations.xmlGetDataScheme.PurchaseInvoiceId = PurchaseInvoiceId.FirstOrDefault()?.Value ?? "";
 
             var SendingDate = from element in doc.Descendants() where element.Name == env + "SendingDate" select element;
-            NetOperations.xmlGetDataScheme.SendingDate = SendingDate.FirstOrDefault().Value;
+            NetOperations.xmlGetDataScheme.SendingDate = SendingDate.FirstOrDefault()?.Value ?? "";
 
             var BuyerName = (from element in doc.Descendants() where element.Name == cac + "AccountingCustomerParty" from nm in element.Descendants() where nm.Name == cac + "PartyLegalEntity" from nm2 in nm.Descendants() where nm2.Name == cbc + "RegistrationName" select nm2).FirstOrDefault();
             NetOperations.xmlGetDataScheme.BuyerName = BuyerName != null ? BuyerName.Value : "";

@@ -198,6 +198,8 @@ namespace Seicomm
             RegCompaniesDataGridView.Columns[2].DisplayIndex = 1;
             RegCompaniesDataGridView.Columns[1].DisplayIndex = 2;
             RegCompaniesDataGridView.Columns[0].DisplayIndex = 3;
+            // A new data source brings new columns, so their headers are translated again.
+            RenameTableHeaders();
 
             RegCompaniesDataGridView.ClearSelection();
             ResultsNumberLabel.Text = string.Format("Broj rezultata: {0}", RegCompaniesDataGridView.Rows.Count);
@@ -234,7 +236,7 @@ namespace Seicomm
             // For a missing file, GetCreationTime returns 1 January 1601 local time rather than
             // throwing.
             System.DateTime FileDownloadTime = System.IO.File.GetCreationTime(ConfigurationSettings.JsonRegistered);
-            if (IsRegisteredCompaniesDataPresent || FileDownloadTime == System.DateTime.Today)
+            if (IsRegisteredCompaniesDataPresent || FileDownloadTime.Date == System.DateTime.Today)
                 if (System.Windows.Forms.MessageBox.Show(TextConversion.Translate("Dana", "On") + " " + Operations.GetSerbianFormattedDate(FileDownloadTime) + " " + TextConversion.Translate("u", "at") + " " + FileDownloadTime.ToString("H:mm") + " " + TextConversion.Translate("časova ste preuzeli listu registrovanih u " + demoIndicator + "SEF-u. \r\nDa li sigurno želite da obnovite listu preuzimanjem podataka sa " + demoIndicator + "servera Poreske Uprave?", "you have downloaded the list of registered units in " + demoIndicator + "SEI. \r\nDo you wish to renew the list by downloading fresh data from the " + demoIndicator + "server of Tax Administration?"), TextConversion.Translate("Obnova liste registrovanih jedinica u " + demoIndicator + "SEF-u", "Renewal of list of business units in " + demoIndicator + "SEI"), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
                     return;
 
@@ -355,9 +357,8 @@ namespace Seicomm
             }
             else // error ConnectionCheck
             {
-                // Keeps the panel with the connection message up for three seconds, blocking the
-                // UI thread meanwhile.
-                System.Threading.Thread.Sleep(3000);
+                // Keeps the panel with the connection message up for three seconds.
+                await System.Threading.Tasks.Task.Delay(3000);
             }
             LoadingPanel.Visible = false;
 

@@ -748,7 +748,7 @@ namespace Seicomm
                 }
 
                 //Izbegava se problem unošenja dve potpuno identične fakture u seiStat bazu serverske aplikacije
-                if (fileNum > 1)
+                if (fileNum + 1 < SelectedToProcess.Length)
                     if (ExecResult > 199) await Task.Delay(1000);
 
                 //Apdejt ProgresBar-a
@@ -806,14 +806,14 @@ namespace Seicomm
                                                 MessageBoxButtons.YesNo,
                                                 MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        // A failed delete is swallowed without a log entry. The file remains and
-                        // reappears when the list is rebuilt.
+                        // A failed delete is logged. The file remains and reappears when the list
+                        // is rebuilt.
                         try
                         {
                             File.Delete(fileToDelete);
                             LogEntry(TextConversion.Translate("Neadekvatna datoteka", "Inadequate file") + " " + SelectedItemText + " " + TextConversion.Translate("izbrisana.", "deleted."));
                         }
-                        catch { };
+                        catch (Exception ex) { LogEntry(TextConversion.Translate("Greška tokom brisanja datoteke", "Error while deleting file") + " " + SelectedItemText + ": " + ex.Message); };
                     }
                 }
                 // Counted for every selected item, whether deleted, declined or already gone, so
@@ -848,13 +848,13 @@ namespace Seicomm
 
                     foreach (string s in files)
                     {
-                        // The log line is written before the delete. If a delete throws, the loop
-                        // stops there and the catch leaves the remaining files in place.
-                        LogEntry(TextConversion.Translate("Neadekvatna datoteka", "Inadequate file") + " " +  Path.GetFileName(s) + " " + TextConversion.Translate("izbrisana (masovno brisanje).", "deleted (mass deletion)."));
+                        // The log line follows the delete. If a delete throws, the loop stops
+                        // there and the catch logs it, leaving the remaining files in place.
                         File.Delete(s);
+                        LogEntry(TextConversion.Translate("Neadekvatna datoteka", "Inadequate file") + " " +  Path.GetFileName(s) + " " + TextConversion.Translate("izbrisana (masovno brisanje).", "deleted (mass deletion)."));
                     }
                 }
-                catch { };
+                catch (Exception ex) { LogEntry(TextConversion.Translate("Greška tokom brisanja datoteka", "Error while deleting files") + ": " + ex.Message); };
 
                 PopulateFailedInvoicesListBox();
             }

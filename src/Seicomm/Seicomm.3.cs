@@ -456,7 +456,7 @@ namespace Seicomm
 
             // When the stored sync range already ends today, re-running needs the user's Yes. The
             // prompt shows the stored start and end.
-            if (LastSyncEndDate == DateTime.Today)
+            if (LastSyncEndDate.Date == DateTime.Today)
             {
                 if (MessageBox.Show(
                     Lib.TextConversion.Translate("Prema internim podacima dosadašnja sinhronizacija obuhvata period od","According to internal data, the current synchronization covers the period from")
@@ -538,23 +538,32 @@ namespace Seicomm
             Cursor.Current = Cursors.WaitCursor;
             int rowInProgress = 0;
             bool SyncSuccess = true;
-            foreach (DataGridViewRow row in SalesInvoicesStatDataGridView.Rows)
+            try
             {
-                string SalesInvId = row.Cells[9].Value.ToString();
-                int GetInvoiceDataResult = await
-                    NetOperations.GetSalesInvoiceData(SalesInvId);
-                // A failed row is logged and clears SyncSuccess, which keeps the stored range
-                // unchanged. The remaining rows are still processed.
-                if (GetInvoiceDataResult != 200)
+                foreach (DataGridViewRow row in SalesInvoicesStatDataGridView.Rows)
                 {
-                    LogEntry(Lib.TextConversion.Translate("Greška", "Error") + $" {GetInvoiceDataResult} " + Lib.TextConversion.Translate("tokom sinhronizacije izl. fakture", "during synchronization of Sales Invoice") + " " + SalesInvId + ".");
-                    SyncSuccess = false;
-                }
+                    string SalesInvId = row.Cells[9].Value.ToString();
+                    int GetInvoiceDataResult = await
+                        NetOperations.GetSalesInvoiceData(SalesInvId);
+                    // A failed row is logged and clears SyncSuccess, which keeps the stored range
+                    // unchanged. The remaining rows are still processed.
+                    if (GetInvoiceDataResult != 200)
+                    {
+                        LogEntry(Lib.TextConversion.Translate("Greška", "Error") + $" {GetInvoiceDataResult} " + Lib.TextConversion.Translate("tokom sinhronizacije izl. fakture", "during synchronization of Sales Invoice") + " " + SalesInvId + ".");
+                        SyncSuccess = false;
+                    }
 
-                rowInProgress++;
-                int percentage = Convert.ToInt32(100 * rowInProgress / AllDataRows);
-                SeiCommProgressBar.Value = percentage;
-                if (AllDataRows > 3) await Task.Delay(500);
+                    rowInProgress++;
+                    int percentage = Convert.ToInt32(100 * rowInProgress / AllDataRows);
+                    SeiCommProgressBar.Value = percentage;
+                    if (AllDataRows > 3) await Task.Delay(500);
+                }
+            }
+            catch (Exception exc)
+            {
+                // A grid reloaded during the loop ends it; the stored range stays unchanged.
+                LogEntry(Lib.TextConversion.Translate("Neočekivana greška tokom sinhronizacije izlaznih faktura", "Unexpected error during sales invoice synchronization") + ": " + exc.Message);
+                SyncSuccess = false;
             }
 
             // The stored range changes only when every row returned 200, and it only ever widens:

@@ -170,7 +170,7 @@ namespace Seicomm
 
         private void ViewPurchaseInvDbStatusButton_Click(object sender, EventArgs e)     // "TAB ULAZNE FAKTURE" dugme "Ulazne fakture"
         {
-            if (ViewSalesDbStatusIconButton.Cursor != Cursors.Hand)
+            if (ViewPurchaseDbStatusIconButton.Cursor != Cursors.Hand)
                 return;
             LoadPurchaseInvoicesStatDataGridView();
         }
@@ -216,9 +216,8 @@ namespace Seicomm
             using (OpenFileDialog ReadyFilesOpenFileDialog = new OpenFileDialog())
             {
                 ReadyFilesOpenFileDialog.Title = TextConversion.Translate("Pregled neposlatih faktura", "View unsent invoices");
-                // Application.StartupPath has no trailing separator, so SalesReadyDirectory must
-                // begin with one for this to form a valid folder.
-                ReadyFilesOpenFileDialog.InitialDirectory = Application.StartupPath + ConfigurationSettings.SalesReadyDirectory;
+                // The folder setting is relative to the program's folder, as in the list and the drop.
+                ReadyFilesOpenFileDialog.InitialDirectory = Path.Combine(Application.StartupPath, ConfigurationSettings.SalesReadyDirectory);
                 ReadyFilesOpenFileDialog.Filter = "XML Files (*.xml)|*.xml";
                 ReadyFilesOpenFileDialog.DefaultExt = "xml";
 
@@ -245,9 +244,7 @@ namespace Seicomm
             using (OpenFileDialog ErrorFilesOpenFileDialog = new OpenFileDialog())
             {
                 ErrorFilesOpenFileDialog.Title = "Pregled fakture sa greškom";
-                // The same separator rule applies: SalesErrorDirectory must begin with one to join
-                // StartupPath.
-                ErrorFilesOpenFileDialog.InitialDirectory = Application.StartupPath + ConfigurationSettings.SalesErrorDirectory;
+                ErrorFilesOpenFileDialog.InitialDirectory = Path.Combine(Application.StartupPath, ConfigurationSettings.SalesErrorDirectory);
                 ErrorFilesOpenFileDialog.Filter = "XML Files (*.xml)|*.xml";
                 ErrorFilesOpenFileDialog.DefaultExt = "xml";
 

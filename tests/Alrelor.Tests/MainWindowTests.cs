@@ -115,6 +115,15 @@ namespace Seicomm.Tests
             app.WaitFor(() => ConfigurationSettings.Read("LastSyncEndDate") == DateTime.Today.ToString("yyyy-MM-dd"), "the stored sync end", 60000);
             app.Idle();
             Assert.Equal(DateTime.Today.AddDays(-20).ToString("yyyy-MM-dd"), ConfigurationSettings.Read("LastSyncStartDate"));
+
+            // The sales view shown again during a longer sync reloads the grid that it goes through.
+            while (app.Ui(() => app.Get<DataGridView>(SalesGrid).Rows.Count) < 4)
+                app.SendInvoice();
+            app.Click("SynchronizeSalesInvButton_Click");
+            app.WaitFor(() => Seicomm.AsyncActive, "the sync to start");
+            app.Click("SalesInvoicesBtn_Click");
+            app.Idle();
+            Assert.True(app.Ui(() => app.Get<Button>("SynchronizeSalesInvIconButton").Enabled));
         }
 
         [Fact]
@@ -172,6 +181,21 @@ namespace Seicomm.Tests
             string number = app.SendInvoice();
             string id = SalesId(number);
             string xml = MainWindow.Folder(ConfigurationSettings.SalesXmlDownloadDirectory + id + ".xml");
+            // After a failed connection test the download can be tried again.
+            string link = NetOperations.InternetTestLink;
+            app.Ui(() => NetOperations.InternetTestLink = "http://127.0.0.1:1/");
+            app.Answer<XmlFileAnalyzer>(viewer =>
+            {
+                if (MainWindow.Get<Label>(viewer, "ConnectionLabel").ForeColor != System.Drawing.Color.Red || !MainWindow.Get<Button>(viewer, "RefreshButton").Enabled)
+                    return false;
+                NetOperations.InternetTestLink = link;
+                viewer.Close();
+                return true;
+            });
+            app.SelectSales(number);
+            app.Click("GetSalesInvoiceXmlButton_Click");
+            app.Idle();
+
             int step = 0;
             app.Answer<XmlFileAnalyzer>(viewer =>
             {
@@ -249,6 +273,18 @@ namespace Seicomm.Tests
             app.Click("ImportPurchaseInvButton_Click");
             app.WaitFor(() => StubFixture.PurchaseRow(accepted) != null, "the imported purchase invoices");
             app.Idle();
+
+            // The purchase view button follows its own icon, not the sales one.
+            var salesIcon = typeof(Seicomm).GetMethod("ViewDbStatusIconButton_Enabled", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            app.Ui(() =>
+            {
+                salesIcon.Invoke(app.Form, new object[] { false });
+                MainWindow.Get<DataGridView>(app.Form, PurchaseGrid).DataSource = null;
+            });
+            app.Click("ViewPurchaseInvDbStatusButton_Click");
+            app.Idle();
+            app.Ui(() => salesIcon.Invoke(app.Form, new object[] { true }));
+            Assert.True(app.Ui(() => app.Get<DataGridView>(PurchaseGrid).Rows.Count) >= 2);
 
             app.Select(PurchaseGrid, 0, accepted);
             app.Click("GetPurchaseInvoicePdfButton_Click");

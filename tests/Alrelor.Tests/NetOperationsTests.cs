@@ -167,6 +167,11 @@ namespace Seicomm.Tests
             foreach (string column in new[] { "LocalInternalId", "DocumentNumber", "InvoiceId", "PurchaseInvoiceId", "Status", "TotalAmount", "BuyerName", "DueDate" })
                 Assert.Equal(row[column], imported[column]);
             Assert.StartsWith(Today + " ", (string)imported["InvoiceToSeiPass"]);
+
+            // A bare UBL invoice, without the service's envelope, is read too.
+            string number = stub.NewNumber();
+            FileOperations.GetInvoiceDataFromDownloadedXml(stub.Ubl(number));
+            Assert.Equal(number, NetOperations.xmlGetDataScheme.DocumentNumber);
         }
 
         [Fact]
@@ -303,6 +308,15 @@ namespace Seicomm.Tests
             string embedded = XDocument.Load(xml).Descendants(cbc + "EmbeddedDocumentBinaryObject").Single().Value;
             Assert.Equal(InvoiceStorePdf(), Convert.FromBase64String(embedded));
             Assert.Equal("No", NetOperations.xmlPostDataScheme.SendToCir);
+
+            // A missing attachment is not hidden by a good one after it.
+            string both = stub.Ubl(stub.NewNumber(), attachment: Path.Combine(stub.Folder, "missing.pdf"));
+            XDocument two = XDocument.Load(both);
+            XElement reference = two.Root.Element(XName.Get("AdditionalDocumentReference", "urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2"));
+            reference.AddAfterSelf(new XElement(reference));
+            two.Descendants(cbc + "EmbeddedDocumentBinaryObject").Last().Value = pdfPath;
+            two.Save(both);
+            Assert.Equal(4, FileOperations.ProcessAndEmbedPdf2Xml(both));
         }
 
         [Fact]
