@@ -456,7 +456,7 @@ namespace Seicomm
 
             // When the stored sync range already ends today, re-running needs the user's Yes. The
             // prompt shows the stored start and end.
-            if (LastSyncEndDate.Date == DateTime.Today)
+            if (LastSyncEndDate == DateTime.Today)
             {
                 if (MessageBox.Show(
                     Lib.TextConversion.Translate("Prema internim podacima dosadašnja sinhronizacija obuhvata period od","According to internal data, the current synchronization covers the period from")
