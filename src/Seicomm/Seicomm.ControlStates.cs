@@ -93,8 +93,8 @@ namespace Seicomm
             {
                 // Column 0 must hold the InvoiceId and column 2 the document number. Reordering
                 // grid columns would delete by the wrong key.
-                string invoiceId = PurchaseInvoicesStatDataGridView.SelectedRows[i].Cells[0].Value.ToString();
-                string invoiceNumber = PurchaseInvoicesStatDataGridView.SelectedRows[i].Cells[2].Value.ToString();
+                string invoiceId = PurchaseInvoicesStatDataGridView.SelectedRows[i].Cells[PurchaseInvoiceIdColumnIndex].Value.ToString();
+                string invoiceNumber = PurchaseInvoicesStatDataGridView.SelectedRows[i].Cells[PurchaseDocumentNumberColumnIndex].Value.ToString();
 
                 DeleteLocalPurchaseDbEntry(invoiceId, invoiceNumber, massDeletion, deleteFilesToo);
             }

@@ -21,9 +21,9 @@ namespace Seicomm
                 // columns plus any named index beyond that. If there are fewer, the first
                 // out-of-range access jumps to the catch. Columns configured before that point
                 // keep their new visibility.
-                PurchaseInvoicesStatDataGridView.Columns[0].Visible = false;
+                PurchaseInvoicesStatDataGridView.Columns[PurchaseInvoiceIdColumnIndex].Visible = false;
                 PurchaseInvoicesStatDataGridView.Columns[1].Visible = false;
-                PurchaseInvoicesStatDataGridView.Columns[2].Visible = true;
+                PurchaseInvoicesStatDataGridView.Columns[PurchaseDocumentNumberColumnIndex].Visible = true;
                 PurchaseInvoicesStatDataGridView.Columns[3].Visible = true;
                 PurchaseInvoicesStatDataGridView.Columns[4].Visible = true;
                 PurchaseInvoicesStatDataGridView.Columns[5].Visible = true;
@@ -33,11 +33,11 @@ namespace Seicomm
                 PurchaseInvoicesStatDataGridView.Columns[9].Visible = true;
                 PurchaseInvoicesStatDataGridView.Columns[10].Visible = true;
                 PurchaseInvoicesStatDataGridView.Columns[11].Visible = true;
-                PurchaseInvoicesStatDataGridView.Columns[SalesLastAccessColumnIndex].Visible = false;
-                PurchaseInvoicesStatDataGridView.Columns[SalesSentColumnIndex].Visible = true;
+                PurchaseInvoicesStatDataGridView.Columns[12].Visible = false;
+                PurchaseInvoicesStatDataGridView.Columns[13].Visible = true;
                 PurchaseInvoicesStatDataGridView.Columns[PurchaseDeliveryDateColumnIndex].Visible = true;
                 PurchaseInvoicesStatDataGridView.Columns[PurchasePrepaymentDateColumnIndex].Visible = false;
-                PurchaseInvoicesStatDataGridView.Columns[16].Visible = false;
+                PurchaseInvoicesStatDataGridView.Columns[PurchaseDueDateColumnIndex].Visible = false;
                 PurchaseInvoicesStatDataGridView.Columns[PurchaseDateOfReductionColumnIndex].Visible = false;
                 PurchaseInvoicesStatDataGridView.Columns[PurchaseSentDateColumnIndex].Visible = true;
                 PurchaseInvoicesStatDataGridView.Columns[19].Visible = false;

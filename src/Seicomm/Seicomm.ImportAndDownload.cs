@@ -195,7 +195,7 @@ namespace Seicomm
                     string oldName = SalesInvoicesStatDataGridView.SelectedRows[0].Cells[SalesInvoicesTableHeaderNameSrb[0]].Value.ToString();
                     // Despite its name, this holds the value from header column 9, which the
                     // UPDATE matches against SalesInvoiceId.
-                    string localInternalSalesInvoiceId = SalesInvoicesStatDataGridView.SelectedRows[0].Cells[SalesInvoicesTableHeaderNameSrb[9]].Value.ToString();
+                    string localInternalSalesInvoiceId = SalesInvoicesStatDataGridView.SelectedRows[0].Cells[SalesInvoicesTableHeaderNameSrb[SalesInvoiceIdColumnIndex]].Value.ToString();
                     RenameLocalInvoiceNameForm.OldName.Text = oldName;
                     // The database is touched only when the dialog ends with OK. Any other result
                     // leaves the name as it was.
@@ -254,7 +254,7 @@ namespace Seicomm
                 return;
             }
 
-            string chosenInvoice = SalesInvoicesStatDataGridView.SelectedRows[0].Cells[SalesInvoicesTableHeaderNameSrb[9]].Value.ToString();
+            string chosenInvoice = SalesInvoicesStatDataGridView.SelectedRows[0].Cells[SalesInvoicesTableHeaderNameSrb[SalesInvoiceIdColumnIndex]].Value.ToString();
             string InvoiceCurrentLocalName = SalesInvoicesStatDataGridView.SelectedRows[0].Cells[SalesInvoicesTableHeaderNameSrb[0]].Value.ToString();
 
             // AsyncActive covers only the server request. The file and database steps after it run
@@ -330,7 +330,7 @@ namespace Seicomm
             {
                 XmlAnalyzerForm.Opacity = 0d;
                 XmlAnalyzerForm.TestCon = CheckConnectionToolStripMenuItem.Checked;
-                XmlAnalyzerForm.chosenInvoice = SalesInvoicesStatDataGridView.SelectedRows[0].Cells[SalesInvoicesTableHeaderNameSrb[9]].Value.ToString();
+                XmlAnalyzerForm.chosenInvoice = SalesInvoicesStatDataGridView.SelectedRows[0].Cells[SalesInvoicesTableHeaderNameSrb[SalesInvoiceIdColumnIndex]].Value.ToString();
                 XmlAnalyzerForm.InvoiceLabel.Text = SalesInvoicesStatDataGridView.SelectedRows[0].Cells[SalesInvoicesTableHeaderNameSrb[0]].Value.ToString() + " (" + XmlAnalyzerForm.chosenInvoice + ")";
                 if (MaximizedScreenAtStartToolStripMenuItem.Checked)
                     XmlAnalyzerForm.WindowState = FormWindowState.Maximized;
@@ -378,8 +378,8 @@ namespace Seicomm
                 XmlAnalyzerForm.TestCon = CheckConnectionToolStripMenuItem.Checked;
                 // Purchase invoices are keyed by header column 0 and labelled from header column
                 // 2. Sales invoices use columns 9 and 0.
-                XmlAnalyzerForm.chosenInvoice = PurchaseInvoicesStatDataGridView.SelectedRows[0].Cells[PurchaseInvoicesTableHeaderNameSrb[0]].Value.ToString();
-                XmlAnalyzerForm.InvoiceLabel.Text = PurchaseInvoicesStatDataGridView.SelectedRows[0].Cells[PurchaseInvoicesTableHeaderNameSrb[2]].Value.ToString() + " (" + XmlAnalyzerForm.chosenInvoice + ")";
+                XmlAnalyzerForm.chosenInvoice = PurchaseInvoicesStatDataGridView.SelectedRows[0].Cells[PurchaseInvoicesTableHeaderNameSrb[PurchaseInvoiceIdColumnIndex]].Value.ToString();
+                XmlAnalyzerForm.InvoiceLabel.Text = PurchaseInvoicesStatDataGridView.SelectedRows[0].Cells[PurchaseInvoicesTableHeaderNameSrb[PurchaseDocumentNumberColumnIndex]].Value.ToString() + " (" + XmlAnalyzerForm.chosenInvoice + ")";
                 if (MaximizedScreenAtStartToolStripMenuItem.Checked)
                     XmlAnalyzerForm.WindowState = FormWindowState.Maximized;
                 await Task.Delay(1000);
@@ -416,8 +416,7 @@ namespace Seicomm
                 return;
             }
 
-            const int salesIdCol = 9; // SalesInvoiceId column index
-            string invoiceId = SalesInvoicesStatDataGridView.SelectedRows[0].Cells[salesIdCol].Value.ToString();
+            string invoiceId = SalesInvoicesStatDataGridView.SelectedRows[0].Cells[SalesInvoiceIdColumnIndex].Value.ToString();
             string existingPath = ConfigurationSettings.SalesPdfDirectory + invoiceId + ".pdf";
 
             try
@@ -483,8 +482,7 @@ namespace Seicomm
                 return;
             }
 
-            const int invoiceIdCol = 0; // Id column index (from the PurchaseInvoices list)
-            string invoiceId = PurchaseInvoicesStatDataGridView.SelectedRows[0].Cells[invoiceIdCol].Value.ToString();
+            string invoiceId = PurchaseInvoicesStatDataGridView.SelectedRows[0].Cells[PurchaseInvoiceIdColumnIndex].Value.ToString();
             string existingPath = ConfigurationSettings.PurchasePdfDirectory + invoiceId + ".pdf";
 
             try
@@ -541,8 +539,7 @@ namespace Seicomm
         {
             foreach (DataGridViewRow r in rows)
             {
-                // For Sales tab: SalesInvoiceId column is Cells[9]
-                string key = r.Cells[9].Value.ToString();
+                string key = r.Cells[SalesInvoiceIdColumnIndex].Value.ToString();
                 if (File.Exists(ConfigurationSettings.SalesXmlDownloadDirectory + key + ".xml")) return true;
                 if (File.Exists(ConfigurationSettings.SalesPdfDirectory + key + ".pdf")) return true;
             }
@@ -553,8 +550,7 @@ namespace Seicomm
         {
             foreach (DataGridViewRow r in rows)
             {
-                // For Purchase tab: Id column is Cells[0]
-                string key = r.Cells[0].Value.ToString();
+                string key = r.Cells[PurchaseInvoiceIdColumnIndex].Value.ToString();
                 if (File.Exists(ConfigurationSettings.PurchaseXmlDownloadDirectory + key + ".xml")) return true;
                 if (File.Exists(ConfigurationSettings.PurchasePdfDirectory + key + ".pdf")) return true;
             }
@@ -612,7 +608,7 @@ namespace Seicomm
                     // The row is deleted by its local name (header column 0), while its files are
                     // located by the id in cell 9.
                     string LocalInternalInvoiceId = SalesInvoicesStatDataGridView.SelectedRows[i].Cells[SalesInvoicesTableHeaderNameSrb[0]].Value.ToString();
-                    string SalInvId = SalesInvoicesStatDataGridView.SelectedRows[i].Cells[9].Value.ToString();
+                    string SalInvId = SalesInvoicesStatDataGridView.SelectedRows[i].Cells[SalesInvoiceIdColumnIndex].Value.ToString();
                     DeleteLocalDbEntry(LocalInternalInvoiceId, SalInvId, massDeletion, DeleteFiles);
                     
                 }

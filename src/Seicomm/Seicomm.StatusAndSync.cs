@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Lib = Seicomm;
 
 namespace Seicomm
 {
@@ -31,35 +30,35 @@ namespace Seicomm
                 if (selectedRows < 1)
                 {
                     MessageBox.Show(
-                        Lib.TextConversion.Translate(
+                        TextConversion.Translate(
                             "Niste izabrali ni jednu fakturu \r\nza proveru statusa na serveru Poreske Uprave.",
                             "You have not selected any invoice for status check at the Tax Administration's server."),
-                        Lib.TextConversion.Translate("Nema selekcije", "No selection"), MessageBoxButtons.OK,
+                        TextConversion.Translate("Nema selekcije", "No selection"), MessageBoxButtons.OK,
                         MessageBoxIcon.Information);
                     return;
                 }
 
                 AsyncActive = true;
-                StartProgress(Lib.TextConversion.Translate("Preuzimanje u toku ", "Download in progress "));
+                StartProgress(TextConversion.Translate("Preuzimanje u toku ", "Download in progress "));
                 int rowInProgress = 0;
                 Cursor.Current = Cursors.WaitCursor;
                 foreach (DataGridViewRow row in SalesInvoicesStatDataGridView.SelectedRows)
                 {
                     // Column 9 of the sales grid holds the invoice id sent to the server. Moving
                     // that column changes what gets queried here, in storno and in sales sync.
-                    string SalesInvId = row.Cells[9].Value.ToString();
+                    string SalesInvId = row.Cells[SalesInvoiceIdColumnIndex].Value.ToString();
                     int GetInvoiceDataResult = await
                         NetOperations.GetSalesInvoiceData(SalesInvId);
                     if (GetInvoiceDataResult == 200)
                     {
-                        LogEntry(Lib.TextConversion.Translate("Preuzimanje podataka izl. fakture", "Downloading data of Sales Invoice") + " " + SalesInvId + " " + Lib.TextConversion.Translate("sa servera uspešan.", "has been successful."));
+                        LogEntry(TextConversion.Translate("Preuzimanje podataka izl. fakture", "Downloading data of Sales Invoice") + " " + SalesInvId + " " + TextConversion.Translate("sa servera uspešan.", "has been successful."));
                     }
                     else
                     {
                         // A non-200 row is logged and the loop goes on. Only an exception stops
                         // the remaining rows, and then the grid is not reloaded.
-                        LogEntry(Lib.TextConversion.Translate("Greška", "Error") + $" {GetInvoiceDataResult} " +
-                                 Lib.TextConversion.Translate("tokom preuzimanja izl. fakture", "during downloading Sales Invoice") + " " + SalesInvId + ".");
+                        LogEntry(TextConversion.Translate("Greška", "Error") + $" {GetInvoiceDataResult} " +
+                                 TextConversion.Translate("tokom preuzimanja izl. fakture", "during downloading Sales Invoice") + " " + SalesInvId + ".");
                     }
 
                     rowInProgress++;
@@ -87,7 +86,7 @@ namespace Seicomm
                 Cursor.Current = Cursors.Default;
                 EndProgress();
                 AsyncActive = false;
-                LogEntry(Lib.TextConversion.Translate("Neočekivana greška tokom provere statusa", "Unexpected error during status check") + ": " + exc.Message);
+                LogEntry(TextConversion.Translate("Neočekivana greška tokom provere statusa", "Unexpected error during status check") + ": " + exc.Message);
             }
         }
 
@@ -111,32 +110,32 @@ namespace Seicomm
                 if (selectedRows < 1)
                 {
                     MessageBox.Show(
-                        Lib.TextConversion.Translate(
+                        TextConversion.Translate(
                             "Niste izabrali ni jednu fakturu \r\nza proveru statusa na serveru Poreske Uprave.",
                             "You have not selected any invoice for status check at the Tax Administration's server."),
-                        Lib.TextConversion.Translate("Nema selekcije", "No selection"), MessageBoxButtons.OK,
+                        TextConversion.Translate("Nema selekcije", "No selection"), MessageBoxButtons.OK,
                         MessageBoxIcon.Information);
                     return;
                 }
 
                 AsyncActive = true;
-                StartProgress(Lib.TextConversion.Translate("Preuzimanje u toku ", "Download in progress "));
+                StartProgress(TextConversion.Translate("Preuzimanje u toku ", "Download in progress "));
                 int rowInProgress = 0;
                 Cursor.Current = Cursors.WaitCursor;
                 foreach (DataGridViewRow row in PurchaseInvoicesStatDataGridView.SelectedRows)
                 {
                     // Column 0 of the purchase grid holds the invoice id used for server calls,
                     // here and in purchase sync and accept/reject.
-                    string PurchInvId = row.Cells[0].Value.ToString();
+                    string PurchInvId = row.Cells[PurchaseInvoiceIdColumnIndex].Value.ToString();
                     int Result = await
                         NetOperations.GetPurchaseInvoiceData(PurchInvId);
                     if (Result == 200)
                     {
-                        LogEntry(Lib.TextConversion.Translate("Preuzimanje podataka ul. fakture", "Downloading data of Purchase Invoice") + " " + PurchInvId + " " + Lib.TextConversion.Translate("sa servera uspešan.", "has been successful."));
+                        LogEntry(TextConversion.Translate("Preuzimanje podataka ul. fakture", "Downloading data of Purchase Invoice") + " " + PurchInvId + " " + TextConversion.Translate("sa servera uspešan.", "has been successful."));
                     }
                     else
                     {
-                        LogEntry(Lib.TextConversion.Translate("Greška", "Error") + $" {Result} " + Lib.TextConversion.Translate("tokom preuzimanja ul. fakture", "during downloading Purchase Invoice") + " " + PurchInvId + ".");
+                        LogEntry(TextConversion.Translate("Greška", "Error") + $" {Result} " + TextConversion.Translate("tokom preuzimanja ul. fakture", "during downloading Purchase Invoice") + " " + PurchInvId + ".");
                     }
 
                     rowInProgress++;
@@ -154,7 +153,7 @@ namespace Seicomm
                 Cursor.Current = Cursors.Default;
                 EndProgress();
                 AsyncActive = false;
-                LogEntry(Lib.TextConversion.Translate("Neočekivana greška tokom provere statusa", "Unexpected error during status check") + ": " + exc.Message);
+                LogEntry(TextConversion.Translate("Neočekivana greška tokom provere statusa", "Unexpected error during status check") + ": " + exc.Message);
             }
         }
 
@@ -175,9 +174,9 @@ namespace Seicomm
             int selectedRows = SalesInvoicesStatDataGridView.SelectedRows.Count;
             if (selectedRows < 1)
             {
-                MessageBox.Show(Lib.TextConversion.Translate("Niste izabrali ni jednu fakturu \r\nza storniranje.",
+                MessageBox.Show(TextConversion.Translate("Niste izabrali ni jednu fakturu \r\nza storniranje.",
                     "You have not selected any invoice for storno."),
-                    Lib.TextConversion.Translate("Nema selekcije", "No selection"), MessageBoxButtons.OK,
+                    TextConversion.Translate("Nema selekcije", "No selection"), MessageBoxButtons.OK,
                     MessageBoxIcon.Information);
                 return;
             }
@@ -186,10 +185,10 @@ namespace Seicomm
             // with a warning rather than processed row by row.
             if (selectedRows > 1)
             {
-                MessageBox.Show(Lib.TextConversion.Translate(
+                MessageBox.Show(TextConversion.Translate(
                     "Zbog sigurnosnih razloga izaberite odjednom samo jednu fakturu za storniranje.",
                     "For security reasons, please pick only one invoice for storno."),
-                    Lib.TextConversion.Translate("Previše selekcija", "Too many choices"), MessageBoxButtons.OK,
+                    TextConversion.Translate("Previše selekcija", "Too many choices"), MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
                 return;
             }
@@ -198,14 +197,14 @@ namespace Seicomm
             // already cancelled.
             if (SalesInvoicesStatDataGridView.SelectedRows[0].Cells["Status"].Value.ToString() == "Storno")
             {
-                MessageBox.Show(Lib.TextConversion.Translate(
+                MessageBox.Show(TextConversion.Translate(
                     "Izabrana faktura je već stornirana.", "The selected invoice has already gone through storno process."),
-                    Lib.TextConversion.Translate("Faktura već stornirana", "Invoice storno already done"),
+                    TextConversion.Translate("Faktura već stornirana", "Invoice storno already done"),
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
-            string InvoiceId = SalesInvoicesStatDataGridView.SelectedRows[0].Cells[9].Value.ToString();
+            string InvoiceId = SalesInvoicesStatDataGridView.SelectedRows[0].Cells[SalesInvoiceIdColumnIndex].Value.ToString();
             // AsyncActive stays set while the storno dialog is open. It is cleared after the
             // dialog closes, whether or not the user confirmed.
             AsyncActive = true;
@@ -225,12 +224,12 @@ namespace Seicomm
                     Cursor.Current = Cursors.Default;
                     if (StornoResult == 200)
                     {
-                        LogEntry(Lib.TextConversion.Translate("Storniranje izl. fakture", "Storno on Sales Invoice") + " " + InvoiceId + " " + Lib.TextConversion.Translate("uspešan.", "successful."));
+                        LogEntry(TextConversion.Translate("Storniranje izl. fakture", "Storno on Sales Invoice") + " " + InvoiceId + " " + TextConversion.Translate("uspešan.", "successful."));
                     }
                     else
                     {
-                        LogEntry(Lib.TextConversion.Translate("Greška", "Error") + $" {StornoResult} " +
-                                 Lib.TextConversion.Translate("tokom storniranja izl. fakture", "while doing storno on Sales Invoice") + " " + InvoiceId + ".");
+                        LogEntry(TextConversion.Translate("Greška", "Error") + $" {StornoResult} " +
+                                 TextConversion.Translate("tokom storniranja izl. fakture", "while doing storno on Sales Invoice") + " " + InvoiceId + ".");
                     }
 
                     // The grid is reloaded only after a confirmed storno; cancelling the dialog
@@ -264,7 +263,7 @@ namespace Seicomm
             }
 
             var row = PurchaseInvoicesStatDataGridView.SelectedRows[0];
-            string invoiceId = row.Cells[0].Value.ToString();
+            string invoiceId = row.Cells[PurchaseInvoiceIdColumnIndex].Value.ToString();
 
             // Open the decision dialog with all purchase invoice data
             var values = new string[row.Cells.Count];
@@ -279,7 +278,7 @@ namespace Seicomm
                 decision.Values = values;
                 decision.InvoiceId = invoiceId;
                 decision.GlobUniqId = row.Cells[1].Value.ToString();
-                decision.DocumentNumber = row.Cells[2].Value.ToString();
+                decision.DocumentNumber = row.Cells[PurchaseDocumentNumberColumnIndex].Value.ToString();
                 decision.DocumentType = row.Cells[3].Value.ToString();
                 decision.CirInvoiceId = row.Cells[4].Value.ToString();
                 decision.Status = row.Cells[5].Value.ToString();
@@ -289,14 +288,11 @@ namespace Seicomm
                 decision.Amount = row.Cells[9].Value.ToString();
                 decision.SumWithoutVat = row.Cells[10].Value.ToString();
                 decision.VatAmount = row.Cells[11].Value.ToString();
-                // Indexes here follow the purchase grid's column order. RoundingAmount and
-                // Currency use constants named for the sales grid, so changing those constants
-                // shifts these two fields as well.
-                decision.RoundingAmount = row.Cells[SalesLastAccessColumnIndex].Value.ToString();
-                decision.Currency = row.Cells[SalesSentColumnIndex].Value.ToString();
+                decision.RoundingAmount = row.Cells[12].Value.ToString();
+                decision.Currency = row.Cells[13].Value.ToString();
                 decision.DeliveryDate = row.Cells[PurchaseDeliveryDateColumnIndex].Value.ToString();
                 decision.PrepaymentDate = row.Cells[PurchasePrepaymentDateColumnIndex].Value.ToString();
-                decision.DueDate = row.Cells[16].Value.ToString();
+                decision.DueDate = row.Cells[PurchaseDueDateColumnIndex].Value.ToString();
                 decision.DateOfReduction = row.Cells[PurchaseDateOfReductionColumnIndex].Value.ToString();
                 decision.SentDate = row.Cells[PurchaseSentDateColumnIndex].Value.ToString();
                 decision.Comment = row.Cells[19].Value.ToString();
@@ -333,17 +329,17 @@ namespace Seicomm
                 // an unsuccessful result is reported as an error.
                 if (statusCode == 200 && NetOperations.AcceptRejectResult.Success)
                 {
-                    LogEntry(Lib.TextConversion.Translate("Faktura", "Invoice") + " " + invoiceId + " " + 
-                        (accepted ? Lib.TextConversion.Translate("prihvaćena.", "accepted.") : Lib.TextConversion.Translate("odbijena.", "rejected.")));
+                    LogEntry(TextConversion.Translate("Faktura", "Invoice") + " " + invoiceId + " " + 
+                        (accepted ? TextConversion.Translate("prihvaćena.", "accepted.") : TextConversion.Translate("odbijena.", "rejected.")));
                 }
                 else
                 {
                     // The server's message is preferred for the dialog. The generic text appears
                     // only when that message is missing or empty.
                     string serverMessage = NetOperations.AcceptRejectResult?.Message ?? "";
-                    LogEntry(Lib.TextConversion.Translate("Greška", "Error") + $" {statusCode} " + Lib.TextConversion.Translate("tokom obrade odluke za fakturu", "while processing the decision for invoice") + " " + invoiceId + ". " + serverMessage);
-                    MessageBox.Show(serverMessage != "" ? serverMessage : Lib.TextConversion.Translate("Greška tokom obrade odluke.", "Error while processing the decision."),
-                        Lib.TextConversion.Translate("Greška", "Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    LogEntry(TextConversion.Translate("Greška", "Error") + $" {statusCode} " + TextConversion.Translate("tokom obrade odluke za fakturu", "while processing the decision for invoice") + " " + invoiceId + ". " + serverMessage);
+                    MessageBox.Show(serverMessage != "" ? serverMessage : TextConversion.Translate("Greška tokom obrade odluke.", "Error while processing the decision."),
+                        TextConversion.Translate("Greška", "Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
 
@@ -376,9 +372,9 @@ namespace Seicomm
                 detail.TotalAmount = row.Cells[4].Value.ToString();
                 detail.Currency = row.Cells[5].Value.ToString();
                 detail.DocumentNumber = row.Cells[6].Value.ToString();
-                detail.DueDate = row.Cells[7].Value.ToString();
+                detail.DueDate = row.Cells[SalesDueDateColumnIndex].Value.ToString();
                 detail.InvoiceId = row.Cells[8].Value.ToString();
-                detail.SalesInvoiceId = row.Cells[9].Value.ToString();
+                detail.SalesInvoiceId = row.Cells[SalesInvoiceIdColumnIndex].Value.ToString();
                 detail.PurchaseInvoiceId = row.Cells[10].Value.ToString();
                 detail.Status = row.Cells[11].Value.ToString();
                 detail.InvoiceAccess = row.Cells[SalesLastAccessColumnIndex].Value.ToString();
@@ -405,9 +401,9 @@ namespace Seicomm
                 // read here.
                 detail.AllowDecision = false;
                 detail.Values = values;
-                detail.InvoiceId = row.Cells[0].Value.ToString();
+                detail.InvoiceId = row.Cells[PurchaseInvoiceIdColumnIndex].Value.ToString();
                 detail.GlobUniqId = row.Cells[1].Value.ToString();
-                detail.DocumentNumber = row.Cells[2].Value.ToString();
+                detail.DocumentNumber = row.Cells[PurchaseDocumentNumberColumnIndex].Value.ToString();
                 detail.DocumentType = row.Cells[3].Value.ToString();
                 detail.CirInvoiceId = row.Cells[4].Value.ToString();
                 detail.Status = row.Cells[5].Value.ToString();
@@ -417,13 +413,11 @@ namespace Seicomm
                 detail.Amount = row.Cells[9].Value.ToString();
                 detail.SumWithoutVat = row.Cells[10].Value.ToString();
                 detail.VatAmount = row.Cells[11].Value.ToString();
-                // Same two sales-named constants as in accept/reject; both views shift together if
-                // they change.
-                detail.RoundingAmount = row.Cells[SalesLastAccessColumnIndex].Value.ToString();
-                detail.Currency = row.Cells[SalesSentColumnIndex].Value.ToString();
+                detail.RoundingAmount = row.Cells[12].Value.ToString();
+                detail.Currency = row.Cells[13].Value.ToString();
                 detail.DeliveryDate = row.Cells[PurchaseDeliveryDateColumnIndex].Value.ToString();
                 detail.PrepaymentDate = row.Cells[PurchasePrepaymentDateColumnIndex].Value.ToString();
-                detail.DueDate = row.Cells[16].Value.ToString();
+                detail.DueDate = row.Cells[PurchaseDueDateColumnIndex].Value.ToString();
                 detail.DateOfReduction = row.Cells[PurchaseDateOfReductionColumnIndex].Value.ToString();
                 detail.SentDate = row.Cells[PurchaseSentDateColumnIndex].Value.ToString();
                 detail.Comment = row.Cells[19].Value.ToString();
@@ -459,10 +453,10 @@ namespace Seicomm
             if (LastSyncEndDate == DateTime.Today)
             {
                 if (MessageBox.Show(
-                    Lib.TextConversion.Translate("Prema internim podacima dosadašnja sinhronizacija obuhvata period od","According to internal data, the current synchronization covers the period from")
-                    + " " + Operations.GetSerbianFormattedDate(LastSyncStartDate) + " " + Lib.TextConversion.Translate("do","to") + " " + Operations.GetSerbianFormattedDate(LastSyncEndDate) + ". \r\n" +
-                    Lib.TextConversion.Translate("Ako smatrate da u međuvremenu neki podaci su se promenili na serveru Efakture Poreske Uprave, možete obnoviti sinhronizaciju. \r\n\r\nDa li želite obnoviti sinhronizaciju?", "If you believe that some data change occurred in the meantime on the Tax Administration's server, you can resume the synchronization. \r\n\r\nDo you want to renew syncing?"),
-                    Lib.TextConversion.Translate("Današnja sinhronizacija", "Up-to-date synchronization"),
+                    TextConversion.Translate("Prema internim podacima dosadašnja sinhronizacija obuhvata period od","According to internal data, the current synchronization covers the period from")
+                    + " " + Operations.GetSerbianFormattedDate(LastSyncStartDate) + " " + TextConversion.Translate("do","to") + " " + Operations.GetSerbianFormattedDate(LastSyncEndDate) + ". \r\n" +
+                    TextConversion.Translate("Ako smatrate da u međuvremenu neki podaci su se promenili na serveru Efakture Poreske Uprave, možete obnoviti sinhronizaciju. \r\n\r\nDa li želite obnoviti sinhronizaciju?", "If you believe that some data change occurred in the meantime on the Tax Administration's server, you can resume the synchronization. \r\n\r\nDo you want to renew syncing?"),
+                    TextConversion.Translate("Današnja sinhronizacija", "Up-to-date synchronization"),
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 {
                     return;
@@ -502,11 +496,11 @@ namespace Seicomm
                 if (!AutomatizationToolStripMenuItem.Checked)
                 {
                     if (MessageBox.Show(
-                        Lib.TextConversion.Translate("Sinhronizacija faktura između servera Poreske Uprave i lokalne baze može biti obiman proces. \r\nPrema trenutnom podešavanju sinhronizacija se primenjuje na fakture u periodu od", "Synchronizing invoices between the Tax Administration server's and the local database can be an extensive process. \r\nAccording to the current setting, synchronization was applied to invoices within the period from") + " " + PeriodStart +
-                        " " + Lib.TextConversion.Translate("do", "to") + " " + PeriodEnd + ", \r\n" +
-                        Lib.TextConversion.Translate("tj. više od mesečnog perioda, tako obuhvata", "i.e. more than a monthly period, so it covers") + $" {differenceInDays} " +
-                        Lib.TextConversion.Translate("dana. \r\nProces može relativno dugo potrajati. \r\n\r\nDa li ste sigurni da želite nastaviti proceduru?", "days. \r\nThe process can take a relatively long time. \r\n\r\nAre you sure you want to continue the procedure?"),
-                        Lib.TextConversion.Translate("Period više od mesec dana", "Period more than a month"),
+                        TextConversion.Translate("Sinhronizacija faktura između servera Poreske Uprave i lokalne baze može biti obiman proces. \r\nPrema trenutnom podešavanju sinhronizacija se primenjuje na fakture u periodu od", "Synchronizing invoices between the Tax Administration server's and the local database can be an extensive process. \r\nAccording to the current setting, synchronization was applied to invoices within the period from") + " " + PeriodStart +
+                        " " + TextConversion.Translate("do", "to") + " " + PeriodEnd + ", \r\n" +
+                        TextConversion.Translate("tj. više od mesečnog perioda, tako obuhvata", "i.e. more than a monthly period, so it covers") + $" {differenceInDays} " +
+                        TextConversion.Translate("dana. \r\nProces može relativno dugo potrajati. \r\n\r\nDa li ste sigurni da želite nastaviti proceduru?", "days. \r\nThe process can take a relatively long time. \r\n\r\nAre you sure you want to continue the procedure?"),
+                        TextConversion.Translate("Period više od mesec dana", "Period more than a month"),
                         MessageBoxButtons.YesNo,
                         MessageBoxIcon.Question) != DialogResult.Yes) return;
                     SyncFromDate = SyncToDate.AddMonths(-1);
@@ -522,9 +516,9 @@ namespace Seicomm
             if (AllDataRows < 1)
             {
                 if (!AutomatizationToolStripMenuItem.Checked)
-                    MessageBox.Show(Lib.TextConversion.Translate("Prema podacima lokalne baze nemate poslate fakture u datom vremenskom periodu od", "According to the local database, you have not sent any invoices in the given time period from") + " " + PeriodStart + " " + Lib.TextConversion.Translate("do", "to") + " " + PeriodEnd + ". \r\n" +
-                        Lib.TextConversion.Translate("Ako smatrate da su na serveru koristite prvo Import funkciju.", "In case you believe that they are on the server, use the Import function first."),
-                        Lib.TextConversion.Translate("Nema fakture u datom periodu", "No invoices in the given period") + " (" + PeriodStart + " - " + PeriodEnd + ")",
+                    MessageBox.Show(TextConversion.Translate("Prema podacima lokalne baze nemate poslate fakture u datom vremenskom periodu od", "According to the local database, you have not sent any invoices in the given time period from") + " " + PeriodStart + " " + TextConversion.Translate("do", "to") + " " + PeriodEnd + ". \r\n" +
+                        TextConversion.Translate("Ako smatrate da su na serveru koristite prvo Import funkciju.", "In case you believe that they are on the server, use the Import function first."),
+                        TextConversion.Translate("Nema fakture u datom periodu", "No invoices in the given period") + " (" + PeriodStart + " - " + PeriodEnd + ")",
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Information);
                 return;
@@ -534,7 +528,7 @@ namespace Seicomm
             // another pass.
             SynchronizeSalesInvIconButton.Enabled = false;
             AsyncActive = true;
-            StartProgress(Lib.TextConversion.Translate("Sinhronizacija podataka ", "Synchronizing data "));
+            StartProgress(TextConversion.Translate("Sinhronizacija podataka ", "Synchronizing data "));
             Cursor.Current = Cursors.WaitCursor;
             int rowInProgress = 0;
             bool SyncSuccess = true;
@@ -542,14 +536,14 @@ namespace Seicomm
             {
                 foreach (DataGridViewRow row in SalesInvoicesStatDataGridView.Rows)
                 {
-                    string SalesInvId = row.Cells[9].Value.ToString();
+                    string SalesInvId = row.Cells[SalesInvoiceIdColumnIndex].Value.ToString();
                     int GetInvoiceDataResult = await
                         NetOperations.GetSalesInvoiceData(SalesInvId);
                     // A failed row is logged and clears SyncSuccess, which keeps the stored range
                     // unchanged. The remaining rows are still processed.
                     if (GetInvoiceDataResult != 200)
                     {
-                        LogEntry(Lib.TextConversion.Translate("Greška", "Error") + $" {GetInvoiceDataResult} " + Lib.TextConversion.Translate("tokom sinhronizacije izl. fakture", "during synchronization of Sales Invoice") + " " + SalesInvId + ".");
+                        LogEntry(TextConversion.Translate("Greška", "Error") + $" {GetInvoiceDataResult} " + TextConversion.Translate("tokom sinhronizacije izl. fakture", "during synchronization of Sales Invoice") + " " + SalesInvId + ".");
                         SyncSuccess = false;
                     }
 
@@ -562,7 +556,7 @@ namespace Seicomm
             catch (Exception exc)
             {
                 // A grid reloaded during the loop ends it; the stored range stays unchanged.
-                LogEntry(Lib.TextConversion.Translate("Neočekivana greška tokom sinhronizacije izlaznih faktura", "Unexpected error during sales invoice synchronization") + ": " + exc.Message);
+                LogEntry(TextConversion.Translate("Neočekivana greška tokom sinhronizacije izlaznih faktura", "Unexpected error during sales invoice synchronization") + ": " + exc.Message);
                 SyncSuccess = false;
             }
 
@@ -587,7 +581,7 @@ namespace Seicomm
                     ConfigurationSettings.UpdateSetting("LastSyncEndDate", ConfigurationSettings.strLastSyncEndDate);
                 }
 
-                LogEntry(Lib.TextConversion.Translate("Sinhronizacija izlaznih računa u periodu od", "Synchronization within period from") + " " + PeriodStart + " " + Lib.TextConversion.Translate("do", "to") + " " + PeriodEnd + " " + Lib.TextConversion.Translate("uspešna.", "successful."));
+                LogEntry(TextConversion.Translate("Sinhronizacija izlaznih računa u periodu od", "Synchronization within period from") + " " + PeriodStart + " " + TextConversion.Translate("do", "to") + " " + PeriodEnd + " " + TextConversion.Translate("uspešna.", "successful."));
             }
 
             Cursor.Current = Cursors.Default;
@@ -609,40 +603,40 @@ namespace Seicomm
             if (SyncToDate.AddMonths(-1) > SyncFromDate)
             {
                 if (MessageBox.Show(
-                    Lib.TextConversion.Translate("Sinhronizacija ulaznih faktura između servera Poreske Uprave i lokalne baze može biti obiman proces. \r\nPrema trenutnom podešavanju sinhronizacija se primenjuje na fakture u periodu od", "Synchronizing purchase invoices between the Tax Administration server and the local database can be an extensive process. \r\nAccording to the current setting, synchronization was applied to invoices within the period from") + " " + PeriodStart +
-                    " " + Lib.TextConversion.Translate("do", "to") + " " + PeriodEnd + ", \r\n" +
-                    Lib.TextConversion.Translate("tj. više od mesečnog perioda, tako obuhvata", "i.e. more than a monthly period, so it covers") + $" {differenceInDays} " +
-                    Lib.TextConversion.Translate("dana. \r\nProces može relativno dugo potrajati. \r\n\r\nDa li ste sigurni da želite nastaviti proceduru?", "days. \r\nThe process can take a relatively long time. \r\n\r\nAre you sure you want to continue the procedure?"),
-                    Lib.TextConversion.Translate("Period više od mesec dana", "Period more than a month"), MessageBoxButtons.YesNo,
+                    TextConversion.Translate("Sinhronizacija ulaznih faktura između servera Poreske Uprave i lokalne baze može biti obiman proces. \r\nPrema trenutnom podešavanju sinhronizacija se primenjuje na fakture u periodu od", "Synchronizing purchase invoices between the Tax Administration server and the local database can be an extensive process. \r\nAccording to the current setting, synchronization was applied to invoices within the period from") + " " + PeriodStart +
+                    " " + TextConversion.Translate("do", "to") + " " + PeriodEnd + ", \r\n" +
+                    TextConversion.Translate("tj. više od mesečnog perioda, tako obuhvata", "i.e. more than a monthly period, so it covers") + $" {differenceInDays} " +
+                    TextConversion.Translate("dana. \r\nProces može relativno dugo potrajati. \r\n\r\nDa li ste sigurni da želite nastaviti proceduru?", "days. \r\nThe process can take a relatively long time. \r\n\r\nAre you sure you want to continue the procedure?"),
+                    TextConversion.Translate("Period više od mesec dana", "Period more than a month"), MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question) != DialogResult.Yes) return;
             }
             LoadPurchaseInvoicesStatDataGridView();
             int AllDataRows = PurchaseInvoicesStatDataGridView.Rows.Count;
             if (AllDataRows < 1)
             {
-                MessageBox.Show(Lib.TextConversion.Translate("Prema podacima lokalne baze nemate ulazne fakture u datom vremenskom periodu od", "According to the local database, you have no purchase invoices in the given time period from") + " " + PeriodStart + " " + Lib.TextConversion.Translate("do", "to") + " " + PeriodEnd + ". \r\n" +
-                    Lib.TextConversion.Translate("Ako smatrate da su na serveru koristite prvo Import funkciju.", "If you believe they are on the server, use the Import function first."),
-                    Lib.TextConversion.Translate("Nema faktura u datom periodu", "No invoices in the given period") + " (" + PeriodStart + " - " + PeriodEnd + ")", MessageBoxButtons.OK,
+                MessageBox.Show(TextConversion.Translate("Prema podacima lokalne baze nemate ulazne fakture u datom vremenskom periodu od", "According to the local database, you have no purchase invoices in the given time period from") + " " + PeriodStart + " " + TextConversion.Translate("do", "to") + " " + PeriodEnd + ". \r\n" +
+                    TextConversion.Translate("Ako smatrate da su na serveru koristite prvo Import funkciju.", "If you believe they are on the server, use the Import function first."),
+                    TextConversion.Translate("Nema faktura u datom periodu", "No invoices in the given period") + " (" + PeriodStart + " - " + PeriodEnd + ")", MessageBoxButtons.OK,
                     MessageBoxIcon.Information);
                 return;
             }
 
             AsyncActive = true;
-            StartProgress(Lib.TextConversion.Translate("Sinhronizacija ulaznih faktura ", "Synchronizing purchase invoices "));
+            StartProgress(TextConversion.Translate("Sinhronizacija ulaznih faktura ", "Synchronizing purchase invoices "));
             Cursor.Current = Cursors.WaitCursor;
             try
             {
                 int rowInProgress = 0;
                 foreach (DataGridViewRow row in PurchaseInvoicesStatDataGridView.Rows)
                 {
-                    string InvoiceId = row.Cells[0].Value.ToString();
+                    string InvoiceId = row.Cells[PurchaseInvoiceIdColumnIndex].Value.ToString();
                     int Result = await
                         NetOperations.GetPurchaseInvoiceData(InvoiceId);
                     // Failed rows are only logged. The run is still logged as completed, and no
                     // stored sync range is kept for purchase invoices.
                     if (Result != 200)
                     {
-                        LogEntry(Lib.TextConversion.Translate("Greška", "Error") + $" {Result} " + Lib.TextConversion.Translate("tokom sinhronizacije ul. fakture", "during synchronization of Purchase Invoice") + " " + InvoiceId + ".");
+                        LogEntry(TextConversion.Translate("Greška", "Error") + $" {Result} " + TextConversion.Translate("tokom sinhronizacije ul. fakture", "during synchronization of Purchase Invoice") + " " + InvoiceId + ".");
                     }
 
                     rowInProgress++;
@@ -650,11 +644,11 @@ namespace Seicomm
                     if (AllDataRows > 3) await Task.Delay(500);
                 }
 
-                LogEntry(Lib.TextConversion.Translate("Sinhronizacija ulaznih faktura u periodu od", "Synchronization of purchase invoices within period from") + " " + PeriodStart + " " + Lib.TextConversion.Translate("do", "to") + " " + PeriodEnd + " " + Lib.TextConversion.Translate("završena.", "completed."));
+                LogEntry(TextConversion.Translate("Sinhronizacija ulaznih faktura u periodu od", "Synchronization of purchase invoices within period from") + " " + PeriodStart + " " + TextConversion.Translate("do", "to") + " " + PeriodEnd + " " + TextConversion.Translate("završena.", "completed."));
             }
             catch (Exception exc)
             {
-                LogEntry(Lib.TextConversion.Translate("Neočekivana greška tokom sinhronizacije ulaznih faktura", "Unexpected error during purchase invoice synchronization") + ": " + exc.Message);
+                LogEntry(TextConversion.Translate("Neočekivana greška tokom sinhronizacije ulaznih faktura", "Unexpected error during purchase invoice synchronization") + ": " + exc.Message);
             }
             finally
             {
