@@ -16,8 +16,7 @@ namespace Seicomm
 
         internal static string DbFilepath()
         {
-            var builder = new SQLiteConnectionStringBuilder(ConnectionString);
-            return builder.DataSource;
+            return new SQLiteConnectionStringBuilder(ConnectionString).DataSource;
         }
 
         /// <summary>

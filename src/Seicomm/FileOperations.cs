@@ -279,7 +279,7 @@ namespace Seicomm
 
             var AccCustomerPartyID = (from element in XmlDoc.Descendants() where element.Name == cac + "AccountingCustomerParty" from nm in element.Descendants() where nm.Name == cac + "PartyIdentification" from nm2 in nm.Descendants() where nm2.Name == cbc + "ID" select nm2).FirstOrDefault();
             if(AccCustomerPartyID != null)
-                NetOperations.xmlPostDataScheme.AccCustomerPartyID = AccCustomerPartyID.Value.ToString();
+                NetOperations.xmlPostDataScheme.AccCustomerPartyID = AccCustomerPartyID.Value;
             else
                 NetOperations.xmlPostDataScheme.AccCustomerPartyID = "";
 
@@ -389,12 +389,12 @@ namespace Seicomm
         /// </summary>
         internal static byte[] ExtractPdfFromXmlContent(XDocument xmlDoc)
         {
-            XElement tmpElement = xmlDoc.Descendants().Where(x => x.Name == env + "DocumentPdf").FirstOrDefault();
-            if (tmpElement == null || string.IsNullOrWhiteSpace(tmpElement.Value))
+            XElement documentPdfElement = xmlDoc.Descendants().Where(x => x.Name == env + "DocumentPdf").FirstOrDefault();
+            if (documentPdfElement == null || string.IsNullOrWhiteSpace(documentPdfElement.Value))
                 return null;
             try
             {
-                return Convert.FromBase64String(tmpElement.Value);
+                return Convert.FromBase64String(documentPdfElement.Value);
             }
             catch
             {
@@ -419,8 +419,7 @@ namespace Seicomm
 
             try
             {
-                XDocument xmlDoc = XDocument.Parse(xmlContent);
-                return ExtractPdfFromXmlContent(xmlDoc);
+                return ExtractPdfFromXmlContent(XDocument.Parse(xmlContent));
             }
             catch
             {

@@ -104,7 +104,7 @@ namespace Seicomm
         internal static bool ConnectionCheck(string url, int timeoutMs)
         {
             // Any HTTP answer, even an error status, proves the connection.
-            return Probe(url, "GET", timeoutMs) > 0;
+            return Probe(url, "GET", timeoutMs) > NoAnswer;
         }
 
         internal static bool RemoteFileExists(string url)

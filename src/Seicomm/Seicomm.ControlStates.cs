@@ -53,7 +53,7 @@ namespace Seicomm
 
             // The wording switches between one invoice and many. Both versions state that only the
             // local copy is affected.
-            string selectedInvoice = selectionCount == 1
+            string question = selectionCount == 1
                 ? (TextConversion.Translate(
                     "Brisanje ulazne fakture iz lokalne baze se ne odnosi na njeno stanje na serveru. \r\n\r\n" +
                     "Da li želite da brišete ulaznu fakturu iz lokalne baze?",
@@ -66,7 +66,7 @@ namespace Seicomm
                     "Do you want to delete ALL selected purchase invoices from the local database?"));
 
 
-            if (MessageBox.Show(selectedInvoice, TextConversion.Translate(
+            if (MessageBox.Show(question, TextConversion.Translate(
                 "Brisanje ulazne fakture", "Deleting purchase invoice"), 
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
@@ -112,9 +112,9 @@ namespace Seicomm
         /// </summary>
         private void DeleteLocalPurchaseDbEntry(string InvoiceId, string DocumentNumber, bool MassDeletion = false, bool DeleteFiles = false)
         {
-            string doWhat = "";
+            string Comment = "";
             if (MassDeletion)
-                doWhat = " (" + TextConversion.Translate("masovno brisanje", "mass deletion") + ")";
+                Comment = " (" + TextConversion.Translate("masovno brisanje", "mass deletion") + ")";
             try
             {
                 // The database row is removed before any file. If the delete query throws, the
@@ -124,7 +124,7 @@ namespace Seicomm
                 DataBaseOperations.Query("DELETE FROM " + GlobalSettings.PurchaseInvoicesTable + " WHERE InvoiceId = @InvoiceId",
                     new Dictionary<string, object> { { "@InvoiceId", InvoiceId } });
                 LogEntry($"{TextConversion.Translate("Ulazna faktura", "Purchase invoice")} " +
-                    $"{DocumentNumber} ({InvoiceId}) {TextConversion.Translate("obrisana iz lokalne baze.", "deleted from the local base.")}{doWhat}");
+                    $"{DocumentNumber} ({InvoiceId}) {TextConversion.Translate("obrisana iz lokalne baze.", "deleted from the local base.")}{Comment}");
 
                 if (DeleteFiles)
                 {
@@ -155,7 +155,7 @@ namespace Seicomm
             catch (Exception exep)
             {
                 string msge = $"{TextConversion.Translate("Greška u procesu brisanja ulazne fakture", "Error during deletion process of purchase invoice")} " +
-                    $"{DocumentNumber} {TextConversion.Translate("iz lokalne baze", "from the local base")} {doWhat}: \r\n{exep.Message}";
+                    $"{DocumentNumber} {TextConversion.Translate("iz lokalne baze", "from the local base")} {Comment}: \r\n{exep.Message}";
                 LogEntry(msge);
                 MessageBox.Show(msge);
             }
@@ -264,11 +264,10 @@ namespace Seicomm
 
         internal void CheckRegisteredCompanies()
         {
-            // The form is held as Form and cast back to set TestCon before it is shown. The using
-            // block disposes it when the modal dialog closes.
-            using (Form RegisteredCompaniesForm = new RegisteredCompanies())
+            // The using block disposes the form when the modal dialog closes.
+            using (RegisteredCompanies RegisteredCompaniesForm = new RegisteredCompanies())
             {
-                ((RegisteredCompanies)RegisteredCompaniesForm).TestCon = CheckConnectionToolStripMenuItem.Checked;
+                RegisteredCompaniesForm.TestCon = CheckConnectionToolStripMenuItem.Checked;
 
                 if (MaximizedScreenAtStartToolStripMenuItem.Checked)
                     RegisteredCompaniesForm.WindowState = FormWindowState.Maximized;

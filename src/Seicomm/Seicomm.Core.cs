@@ -17,10 +17,9 @@ namespace Seicomm
             LoadPurchaseInvoicesStatDataGridView();
             try
             {
-                // The indexes mix literals and named constants, so the grid must have at least 28
-                // columns plus any named index beyond that. If there are fewer, the first
-                // out-of-range access jumps to the catch. Columns configured before that point
-                // keep their new visibility.
+                // The grid must have at least 29 columns (the last index used is 28). If there are
+                // fewer, the first out-of-range access jumps to the catch. Columns configured before
+                // that point keep their new visibility.
                 PurchaseInvoicesStatDataGridView.Columns[PurchaseInvoiceIdColumnIndex].Visible = false;
                 PurchaseInvoicesStatDataGridView.Columns[1].Visible = false;
                 PurchaseInvoicesStatDataGridView.Columns[PurchaseDocumentNumberColumnIndex].Visible = true;

@@ -239,8 +239,6 @@ namespace Seicomm
             FileInfo seicommPath = new FileInfo(Application.ExecutablePath);
             Directory.SetCurrentDirectory(seicommPath.DirectoryName);
 
-            Directory.SetCurrentDirectory(seicommPath.DirectoryName);
-
             ConfigurationSettings.EnsureInvoiceDirectoriesExist();
 
             // True when at least one .xml file is waiting in the ready folder; the error folder

@@ -22,11 +22,11 @@ namespace Seicomm
     /// <returns>true if within a Program Files folder</returns>
     public static bool WithinProgramFilesFolder(string Path)
     {
-      var system64folder = Environment.ExpandEnvironmentVariables("%ProgramW6432%");
-      var system32folder = Environment.ExpandEnvironmentVariables("%ProgramFiles(x86)%");
+      var programFilesFolder = Environment.ExpandEnvironmentVariables("%ProgramW6432%");
+      var programFilesX86Folder = Environment.ExpandEnvironmentVariables("%ProgramFiles(x86)%");
 
-      if (Path.IndexOf(system32folder, StringComparison.OrdinalIgnoreCase) >= 0
-        || Path.IndexOf(system64folder, StringComparison.OrdinalIgnoreCase) >= 0)
+      if (Path.IndexOf(programFilesX86Folder, StringComparison.OrdinalIgnoreCase) >= 0
+        || Path.IndexOf(programFilesFolder, StringComparison.OrdinalIgnoreCase) >= 0)
         return true;
 
       return false;
@@ -35,18 +35,18 @@ namespace Seicomm
     public static void ReportErrorWithAdminLevelCheck(string ErrorMessage)
     {
       string Message = "";
-      bool ifAdmin = IfCurrentAppHasElevatedRights();
-      bool ifAdminGroup = IsCurrentUserInAdminGroup();
+      bool hasElevatedRights = IfCurrentAppHasElevatedRights();
+      bool isInAdminGroup = IsCurrentUserInAdminGroup();
 
-      if (!ifAdmin)
+      if (!hasElevatedRights)
       {
-        string programWithAdmin = ifAdmin ? TextConversion.Translate("DA", "YES") : TextConversion.Translate("NE", "NO");
-        string userIsAdmin = ifAdminGroup ? TextConversion.Translate("DA", "YES") : TextConversion.Translate("NE", "NO");
+        string programWithAdmin = hasElevatedRights ? TextConversion.Translate("DA", "YES") : TextConversion.Translate("NE", "NO");
+        string userIsAdmin = isInAdminGroup ? TextConversion.Translate("DA", "YES") : TextConversion.Translate("NE", "NO");
 
         Message += TextConversion.Translate("Za neke vrste operacije potrebni su prava administratora. \r\n\r\nProgram radi sa administrativnim pravom", "For certain operation types administrator rights are needed. \r\n\r\nThe program has elevated (admin) rights") + ": " 
           + programWithAdmin + " \r\n" + TextConversion.Translate("Korisnik je u grupi administratora","User is in admin group") + ": " + userIsAdmin + " \r\n\r\n";
 
-        if (ifAdminGroup)
+        if (isInAdminGroup)
         {
           Message += TextConversion.Translate("Pokušajte startovati program sa administratorskim pravom.","Try running the program with elevated (administrator) rights.");
         }
@@ -82,9 +82,7 @@ namespace Seicomm
       // Check if the current user is a member of the local administrators group
       var claims = principal.Claims;
       string adminClaimID = new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, null).Value;
-      bool isInAdminGroup = claims.Any(c => c.Value == adminClaimID);
-
-      return isInAdminGroup;
+      return claims.Any(c => c.Value == adminClaimID);
     }
     /// <summary>
     /// Gets the physical (MAC) address of the first active non-loopback interface, Ethernet preferred
@@ -109,7 +107,7 @@ namespace Seicomm
       if (StartUp.GetValue(AppName) == null)
         return false;
       else
-        return string.Equals(StartUp.GetValue(AppName).ToString(), Application.ExecutablePath.ToString(), StringComparison.OrdinalIgnoreCase);
+        return string.Equals(StartUp.GetValue(AppName).ToString(), Application.ExecutablePath, StringComparison.OrdinalIgnoreCase);
     }
 
     public static void ToggleStartUp()
