@@ -36,7 +36,7 @@ namespace Seicomm
             // yyyyMM in the name sorts the months, so the newest file comes first.
             if (Directory.Exists(ConfigurationSettings.LogDirectory))
                 logFiles = Directory.GetFiles(ConfigurationSettings.LogDirectory, "SeiLogFile*.txt").OrderByDescending(f => Path.GetFileName(f), StringComparer.OrdinalIgnoreCase).ToArray();
-            LogFileComboBox.Items.AddRange(logFiles.Select(f => (object)Path.GetFileName(f)).ToArray());
+            LogFileComboBox.Items.AddRange(logFiles.Select(f => Path.GetFileName(f)).ToArray());
 
             if (logFiles.Length == 0)
             {

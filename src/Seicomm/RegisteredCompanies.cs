@@ -183,13 +183,13 @@ namespace Seicomm
             {
                 // A name matches when it contains the text, ignoring case by ToLower. The three
                 // numbers must match the text exactly.
-                var tempD = allRegistered.Where(c => c.Name.ToLower().Contains(Condition.ToLower()) || c.VatRegistrationCode == Condition || c.RegistrationCode == Condition || c.BugetCompanyNumber == Condition).Select(c => new { c.BugetCompanyNumber, c.RegistrationCode, c.VatRegistrationCode, c.Name }).ToList();
+                var matches = allRegistered.Where(c => c.Name.ToLower().Contains(Condition.ToLower()) || c.VatRegistrationCode == Condition || c.RegistrationCode == Condition || c.BugetCompanyNumber == Condition).Select(c => new { c.BugetCompanyNumber, c.RegistrationCode, c.VatRegistrationCode, c.Name }).ToList();
                 // When nothing matches, the grid keeps its previous rows and the count below
                 // reflects them.
-                if (!tempD.Any())
+                if (!matches.Any())
                     System.Windows.Forms.MessageBox.Show(TextConversion.Translate("Pretraga nije donela rezultat.", "The search query did not yield any result."), TextConversion.Translate("Nema rezultata", "No result(s)"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 else
-                    RegCompaniesDataGridView.DataSource = tempD;
+                    RegCompaniesDataGridView.DataSource = matches;
             }
 
             // Reverses only the visual order, so the name column shows first. Column indices, and

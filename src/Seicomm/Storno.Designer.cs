@@ -200,7 +200,7 @@ namespace Seicomm
             this.CancelStornoButton.TabIndex = 6;
             this.CancelStornoButton.Text = "Odustani";
             this.CancelStornoButton.UseVisualStyleBackColor = false;
-            this.CancelStornoButton.Click += new System.EventHandler(this.CancelApiChangeButton_Click);
+            this.CancelStornoButton.Click += new System.EventHandler(this.CancelStornoButton_Click);
             // 
             // Storno
             // 

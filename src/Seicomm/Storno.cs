@@ -59,7 +59,7 @@ namespace Seicomm
             }
         }
 
-        private void CancelApiChangeButton_Click(object sender, EventArgs e)
+        private void CancelStornoButton_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
             Close();

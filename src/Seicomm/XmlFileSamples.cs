@@ -54,7 +54,7 @@ namespace Seicomm
 
         #region events
 
-        private void XmlFileAnalyzer_Load(object sender, EventArgs e)
+        private void XmlFileSamples_Load(object sender, EventArgs e)
         {
             // The form stays invisible from Load until Shown selects the first sample.
             this.Opacity = 0;
@@ -97,14 +97,12 @@ namespace Seicomm
             CloseButton.Text = TextConversion.Translate(CloseButton.Text, "Close");
         }
 
-        private void XmlFileAnalyzer_Shown(object sender, EventArgs e)
+        private void XmlFileSamples_Shown(object sender, EventArgs e)
         {
+            this.Opacity = 100;
             // Index 3 is "Faktura" / "Invoice"; setting it raises SelectedIndexChanged, which
             // loads that sample.
-            int index = 3;
-
-            this.Opacity = 100;
-            XmlFileTypeComboBox.SelectedIndex = index;
+            XmlFileTypeComboBox.SelectedIndex = 3;
             XmlFileTypeComboBox.Focus();
         }
 
@@ -396,8 +394,8 @@ namespace Seicomm
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Primeri Xml fajlova";
-            this.Load += new System.EventHandler(this.XmlFileAnalyzer_Load);
-            this.Shown += new System.EventHandler(this.XmlFileAnalyzer_Shown);
+            this.Load += new System.EventHandler(this.XmlFileSamples_Load);
+            this.Shown += new System.EventHandler(this.XmlFileSamples_Shown);
             this.ResumeLayout(false);
             this.PerformLayout();
 
