@@ -21,7 +21,7 @@ namespace Seicomm
     internal static class NetOperations
     {
         private const int NoAnswer = 0;
-        private const int ServerBusy = 192;
+        internal const int ServerBusy = 192;
         private const string ApiPath = "/api/publicApi/";
 
         internal class XmlPostData

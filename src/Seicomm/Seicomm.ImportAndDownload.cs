@@ -85,7 +85,7 @@ namespace Seicomm
                         // Integer percentage of ids processed so far. With 3 ids the bar reads 33,
                         // 66, then 100, and the last step is always 100. numberOfIds is above zero
                         // here, so the division cannot be by zero.
-                        SeiCommProgressBar.Value = Convert.ToInt32((100 * (i + 1)) / numberOfIds);
+                        SeiCommProgressBar.Value = (100 * (i + 1)) / numberOfIds;
                     }
                     EndProgress();
                     if (!NewEntry)
@@ -193,9 +193,7 @@ namespace Seicomm
                 using (var RenameLocalInvoiceNameForm = new RenameInternalInvoiceName())
                 {
                     string oldName = SalesInvoicesStatDataGridView.SelectedRows[0].Cells[SalesInvoicesTableHeaderNameSrb[0]].Value.ToString();
-                    // Despite its name, this holds the value from header column 9, which the
-                    // UPDATE matches against SalesInvoiceId.
-                    string localInternalSalesInvoiceId = SalesInvoicesStatDataGridView.SelectedRows[0].Cells[SalesInvoicesTableHeaderNameSrb[SalesInvoiceIdColumnIndex]].Value.ToString();
+                    string salesInvoiceId = SalesInvoicesStatDataGridView.SelectedRows[0].Cells[SalesInvoicesTableHeaderNameSrb[SalesInvoiceIdColumnIndex]].Value.ToString();
                     RenameLocalInvoiceNameForm.OldName.Text = oldName;
                     // The database is touched only when the dialog ends with OK. Any other result
                     // leaves the name as it was.
@@ -208,7 +206,7 @@ namespace Seicomm
                             // Only LocalInternalId changes. The row is still found by the server
                             // id from header column 9, so its link to the server invoice stays
                             // intact.
-                            DataBaseOperations.Query("UPDATE " + SalesInvoicesTable + " SET LocalInternalId = @LocalInternalId WHERE SalesInvoiceId = @SalesInvoiceId", new Dictionary<string, object> { { "@LocalInternalId", newName }, { "@SalesInvoiceId", localInternalSalesInvoiceId } });
+                            DataBaseOperations.Query("UPDATE " + SalesInvoicesTable + " SET LocalInternalId = @LocalInternalId WHERE SalesInvoiceId = @SalesInvoiceId", new Dictionary<string, object> { { "@LocalInternalId", newName }, { "@SalesInvoiceId", salesInvoiceId } });
                             LogEntry(Translate("Faktura", "Invoice") + " " + oldName + " " + Translate("[p]reimenovan na","has been renamed to") + " " + newName + ".");
                         }
                         catch (Exception ex)
@@ -577,8 +575,7 @@ namespace Seicomm
                 if (answer == DialogResult.No)
                     return;
 
-                var rows = SalesInvoicesStatDataGridView.SelectedRows;
-                bool anyFilesExist = AnySelectedSalesFilesExist(rows);
+                bool anyFilesExist = AnySelectedSalesFilesExist(SalesInvoicesStatDataGridView.SelectedRows);
                 bool DeleteFiles;
                 // The file question is asked only when at least one selected invoice has a local
                 // XML or PDF. Its default button is No, and without files DeleteFiles stays false.

@@ -164,9 +164,7 @@ namespace Seicomm
             // SendToCir is read from the shared NetOperations.xmlPostDataScheme, not from this
             // file. The answer last given in SendInvoice is therefore sent with every later file
             // until it is changed. requestId is the local time to the second, 14 digits.
-            int Response = await NetOperations.PostUblFile(XmlFilePath, NetOperations.BaseUblFileUploadLink + $"?requestId={requestId}" + $"&sendToCir={NetOperations.xmlPostDataScheme.SendToCir}");
-
-            int ResponseCode = Convert.ToInt32(Response);
+            int ResponseCode = await NetOperations.PostUblFile(XmlFilePath, NetOperations.BaseUblFileUploadLink + $"?requestId={requestId}" + $"&sendToCir={NetOperations.xmlPostDataScheme.SendToCir}");
             /*
               200 / REQUEST_IS_SUCCESSFUL
               400 / BAD_REQUEST
@@ -420,15 +418,15 @@ namespace Seicomm
                 Ofd.DefaultExt = "png";
                 Ofd.ReadOnlyChecked = true;
 
-                using (OpenFileDialog Olf = Ofd)
+                using (Ofd)
                 {
-                    if (Olf.ShowDialog() == DialogResult.OK)
+                    if (Ofd.ShowDialog() == DialogResult.OK)
                     {
-                        string Extension = Path.GetExtension(Olf.FileName);
+                        string Extension = Path.GetExtension(Ofd.FileName);
                         // The comparison is case-sensitive, so only these lower-case extensions
                         // are copied. Any other picked file leaves the current logo in place.
                         if (Extension == ".png" || Extension == ".jpg" || Extension == ".jpeg" || Extension == ".gif" || Extension == ".bmp")
-                            File.Copy(Olf.FileName, UserLogo + Extension, true);
+                            File.Copy(Ofd.FileName, UserLogo + Extension, true);
                     }
                 }
             }
@@ -705,7 +703,7 @@ namespace Seicomm
                         //Greška lokalna
                         switch (ExecResult)
                         {
-                            case 192: ErrorMessage = "Server Efaktura Poreske Uprave izgleda prezauzet. Slanje datoteke " + FileToProcess + " mora se obaviti malo kasnije."; break;
+                            case NetOperations.ServerBusy: ErrorMessage = "Server Efaktura Poreske Uprave izgleda prezauzet. Slanje datoteke " + FileToProcess + " mora se obaviti malo kasnije."; break;
                             case 2: ErrorMessage = "Prilog u " + FileToProcess + " datoteci je neispravan ili u fajlu definisan navedeni path do Pdf datoteke je duži od 255 karaktera."; break;
                             case 4: ErrorMessage = "U " + FileToProcess + " fajlu definisana PDF datoteka nije pronađena"; break;
                             case 16: ErrorMessage = "Utf-8 konverzija xml datoteke " + FileToProcess + " neuspešna."; break;
@@ -740,7 +738,7 @@ namespace Seicomm
 
                     //Ako fajl nije pročitan ili zaključan ili server otkazao ili nije selektovana mogućnost slanja u CRF
                     //onda se fajl ne premesta u error folder
-                    if (ExecResult != 1 && ExecResult != 64 && ExecResult != 192 && ExecResult != 96)
+                    if (ExecResult != 1 && ExecResult != 64 && ExecResult != NetOperations.ServerBusy && ExecResult != 96)
                         if (!FileOperations.SafeMoveFile(ConfigurationSettings.SalesReadyDirectory + FileToProcess,
                                  ConfigurationSettings.SalesErrorDirectory + FileToProcess))
                             LogEntry("Greška tokom premeštanja datoteke " + FileToProcess); 
@@ -752,10 +750,9 @@ namespace Seicomm
                     if (ExecResult > 199) await Task.Delay(1000);
 
                 //Apdejt ProgresBar-a
-                int percentage = Convert.ToInt32(100 * (fileNum + 1) / SelectedReadyInvoices);
-                // The percentage uses integer division before conversion. With 3 selected files
-                // the bar shows 33, 66 and 100.
-                SeiCommProgressBar.Value = percentage;
+                // The percentage uses integer division. With 3 selected files the bar shows 33,
+                // 66 and 100.
+                SeiCommProgressBar.Value = 100 * (fileNum + 1) / SelectedReadyInvoices;
             }
 
             // Both flags are raised after the whole batch. They are the same flags the two
@@ -820,8 +817,7 @@ namespace Seicomm
                 // the bar always reaches 100. With 4 selected it shows 25, 50, 75 and 100.
                 deletecount++;
                 // Implementisan Progress bar
-                int percentage = Convert.ToInt32(100 * deletecount / SelectedFailedInvoices);
-                SeiCommProgressBar.Value = percentage;
+                SeiCommProgressBar.Value = 100 * deletecount / SelectedFailedInvoices;
 
             }
             PopulateFailedInvoicesListBox();

@@ -62,11 +62,9 @@ namespace Seicomm
                     }
 
                     rowInProgress++;
-                    // Integer division happens before the conversion, so the bar moves in whole
-                    // steps and the last row always lands on 100. With three rows it shows 33, 66,
-                    // 100.
-                    int percentage = Convert.ToInt32(100 * rowInProgress / selectedRows);
-                    SeiCommProgressBar.Value = percentage;
+                    // Integer division, so the bar moves in whole steps and the last row always
+                    // lands on 100. With three rows it shows 33, 66, 100.
+                    SeiCommProgressBar.Value = 100 * rowInProgress / selectedRows;
                     // Batches of more than three rows wait half a second after each request, so
                     // ten rows add about five seconds. One to three rows run back to back.
                     if (selectedRows > 3) await Task.Delay(500);
@@ -139,7 +137,7 @@ namespace Seicomm
                     }
 
                     rowInProgress++;
-                    SeiCommProgressBar.Value = Convert.ToInt32(100 * rowInProgress / selectedRows);
+                    SeiCommProgressBar.Value = 100 * rowInProgress / selectedRows;
                     if (selectedRows > 3) await Task.Delay(500);
                 }
 
@@ -462,7 +460,7 @@ namespace Seicomm
                     return;
                 }
             }
-            Synchronize(SiDateTimePickerFrom.Value, SiDateTimePickerTo.Value);
+            SynchronizeSalesInvoices(SiDateTimePickerFrom.Value, SiDateTimePickerTo.Value);
         }
 
         // PurchaseInvoices Synchronization
@@ -480,7 +478,7 @@ namespace Seicomm
 
         // SalesInvoices Synchronization Action
 
-        private async void Synchronize(DateTime SyncFromDate, DateTime SyncToDate)
+        private async void SynchronizeSalesInvoices(DateTime SyncFromDate, DateTime SyncToDate)
         {
             // The day count and the two period texts are built here from the dates as passed in.
             // The prompt, the empty-grid notice and the success log all use them.
@@ -548,8 +546,7 @@ namespace Seicomm
                     }
 
                     rowInProgress++;
-                    int percentage = Convert.ToInt32(100 * rowInProgress / AllDataRows);
-                    SeiCommProgressBar.Value = percentage;
+                    SeiCommProgressBar.Value = 100 * rowInProgress / AllDataRows;
                     if (AllDataRows > 3) await Task.Delay(500);
                 }
             }
@@ -640,7 +637,7 @@ namespace Seicomm
                     }
 
                     rowInProgress++;
-                    SeiCommProgressBar.Value = Convert.ToInt32(100 * rowInProgress / AllDataRows);
+                    SeiCommProgressBar.Value = 100 * rowInProgress / AllDataRows;
                     if (AllDataRows > 3) await Task.Delay(500);
                 }
 

@@ -460,7 +460,7 @@ namespace Seicomm
                         {
                             SiDateTimePickerFrom.Value = LastSyncEndDate;
                             SiDateTimePickerTo.Value = DateTime.Today;
-                            Synchronize(LastSyncEndDate, DateTime.Today);
+                            SynchronizeSalesInvoices(LastSyncEndDate, DateTime.Today);
                         }
             }
 
