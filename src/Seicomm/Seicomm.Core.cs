@@ -201,26 +201,26 @@ namespace Seicomm
             RenameTableHeaders();
             RenameDataStatus();
 
-            // Exactly 10 tooltips are built, so mtt and both source arrays need at least 10
-            // entries. Index 9 is the accept/reject text.
+            // Exactly 10 tooltips are built, so multipleToolTips and both source arrays need at
+            // least 10 entries. Index 9 is the accept/reject text.
             for (int i = 0; i < 10; i++)
             {
-                mtt[i] = TextConversion.Translate(multipleSrToolTipsArray[i], multipleEnToolTipsArray[i]);
+                multipleToolTips[i] = TextConversion.Translate(multipleSrToolTipsArray[i], multipleEnToolTipsArray[i]);
             }
             IconToolTipMedium.SetToolTip(ReadyIconButton,
                                          TextConversion.Translate("Manualni unos gotovih faktura spremni na slanje",
                                                                   "Manual load of ready-to-send invoices"));
-            IconToolTipMedium.SetToolTip(SendInvoiceButton, mtt[0]);
-            IconToolTipMedium.SetToolTip(SendOneIconButton, mtt[0]);
-            IconToolTipMedium.SetToolTip(SendAllInvoicesButton, mtt[1]);
-            IconToolTipMedium.SetToolTip(SendAllIconButton, mtt[1]);
+            IconToolTipMedium.SetToolTip(SendInvoiceButton, multipleToolTips[0]);
+            IconToolTipMedium.SetToolTip(SendOneIconButton, multipleToolTips[0]);
+            IconToolTipMedium.SetToolTip(SendAllInvoicesButton, multipleToolTips[1]);
+            IconToolTipMedium.SetToolTip(SendAllIconButton, multipleToolTips[1]);
             IconToolTipMedium.SetToolTip(ReadyBoxFileBrowserButton,
                                          TextConversion.Translate("Pregled datoteka spremni na slanje",
                                                                   "View files ready to send"));
-            IconToolTipLong.SetToolTip(GetSalesInvStatusButton, mtt[2]);
-            IconToolTipLong.SetToolTip(GetSalesInvStatusIconButton, mtt[2]);
-            IconToolTipLong.SetToolTip(GetPurchaseInvStatusButton, mtt[2]);
-            IconToolTipLong.SetToolTip(GetPurchaseInvStatusIconButton, mtt[2]);
+            IconToolTipLong.SetToolTip(GetSalesInvStatusButton, multipleToolTips[2]);
+            IconToolTipLong.SetToolTip(GetSalesInvStatusIconButton, multipleToolTips[2]);
+            IconToolTipLong.SetToolTip(GetPurchaseInvStatusButton, multipleToolTips[2]);
+            IconToolTipLong.SetToolTip(GetPurchaseInvStatusIconButton, multipleToolTips[2]);
             IconToolTipLong.SetToolTip(RenameSalesInvoiceInDbButton,
                                        TextConversion.Translate("[P]reimenovanje lokalnog naziva izabrane fakture u lokalnoj bazi podataka",
                                                                 "Renaming the local name of the selected invoice in the local database"));
@@ -245,33 +245,33 @@ namespace Seicomm
             IconToolTipLong.SetToolTip(GetPurchaseInvoicePdfButton,
                                        TextConversion.Translate("Pogled na pdf datoteku priloga ulazne fakture",
                                                                 "View purchase invoice's pdf file attachment"));
-            IconToolTipMedium.SetToolTip(StornoButton, mtt[3]);
-            IconToolTipMedium.SetToolTip(StornoIconButton, mtt[3]);
+            IconToolTipMedium.SetToolTip(StornoButton, multipleToolTips[3]);
+            IconToolTipMedium.SetToolTip(StornoIconButton, multipleToolTips[3]);
             IconToolTipMedium.SetToolTip(AcceptRejectButton,
-                                         mtt[9]);
-            IconToolTipMedium.SetToolTip(AcceptRejectIconButton, mtt[9]);
+                                         multipleToolTips[9]);
+            IconToolTipMedium.SetToolTip(AcceptRejectIconButton, multipleToolTips[9]);
             IconToolTipMedium.SetToolTip(RemoveSalesInvoiceFromDbButton,
                                          TextConversion.Translate("Brisanje izabrane izlazne fakture iz lokalne baze",
                                                                   "Deleting the selected sales invoice from the local database"));
             IconToolTipMedium.SetToolTip(RemovePurchaseInvoiceFromDbButton,
                                          TextConversion.Translate("Brisanje izabrane ulazne fakture iz lokalne baze",
                                                                   "Deleting the selected purchase invoice from the local database"));
-            IconToolTipLong.SetToolTip(ImportSalesInvButton, mtt[4]);
-            IconToolTipLong.SetToolTip(ImportSalesInvIconButton, mtt[4]);
-            IconToolTipLong.SetToolTip(ImportPurchaseInvButton, mtt[4]);
-            IconToolTipLong.SetToolTip(ImportPurchaseInvIconButton, mtt[4]);
-            IconToolTipLong.SetToolTip(SynchronizeSalesInvButton, mtt[5]);
-            IconToolTipLong.SetToolTip(SynchronizeSalesInvIconButton, mtt[5]);
-            IconToolTipLong.SetToolTip(SynchronizePurchaseInvButton, mtt[5]);
-            IconToolTipLong.SetToolTip(SynchronizePurchaseInvIconButton, mtt[5]);
-            IconToolTipLong.SetToolTip(ViewSalesInvDbStatusButton, mtt[6]);
-            IconToolTipLong.SetToolTip(ViewSalesDbStatusIconButton, mtt[6]);
-            IconToolTipLong.SetToolTip(ViewPurchaseInvDbStatusButton, mtt[6]);
-            IconToolTipLong.SetToolTip(ViewPurchaseDbStatusIconButton, mtt[6]);
-            IconToolTipMedium.SetToolTip(DeleteFailedInvoiceButton, mtt[7]);
-            IconToolTipMedium.SetToolTip(DeleteOneIconButton, mtt[7]);
-            IconToolTipMedium.SetToolTip(DeleteAllFailedInvoicesButton, mtt[8]);
-            IconToolTipMedium.SetToolTip(DeleteAllIconButton, mtt[8]);
+            IconToolTipLong.SetToolTip(ImportSalesInvButton, multipleToolTips[4]);
+            IconToolTipLong.SetToolTip(ImportSalesInvIconButton, multipleToolTips[4]);
+            IconToolTipLong.SetToolTip(ImportPurchaseInvButton, multipleToolTips[4]);
+            IconToolTipLong.SetToolTip(ImportPurchaseInvIconButton, multipleToolTips[4]);
+            IconToolTipLong.SetToolTip(SynchronizeSalesInvButton, multipleToolTips[5]);
+            IconToolTipLong.SetToolTip(SynchronizeSalesInvIconButton, multipleToolTips[5]);
+            IconToolTipLong.SetToolTip(SynchronizePurchaseInvButton, multipleToolTips[5]);
+            IconToolTipLong.SetToolTip(SynchronizePurchaseInvIconButton, multipleToolTips[5]);
+            IconToolTipLong.SetToolTip(ViewSalesInvDbStatusButton, multipleToolTips[6]);
+            IconToolTipLong.SetToolTip(ViewSalesDbStatusIconButton, multipleToolTips[6]);
+            IconToolTipLong.SetToolTip(ViewPurchaseInvDbStatusButton, multipleToolTips[6]);
+            IconToolTipLong.SetToolTip(ViewPurchaseDbStatusIconButton, multipleToolTips[6]);
+            IconToolTipMedium.SetToolTip(DeleteFailedInvoiceButton, multipleToolTips[7]);
+            IconToolTipMedium.SetToolTip(DeleteOneIconButton, multipleToolTips[7]);
+            IconToolTipMedium.SetToolTip(DeleteAllFailedInvoicesButton, multipleToolTips[8]);
+            IconToolTipMedium.SetToolTip(DeleteAllIconButton, multipleToolTips[8]);
             IconToolTipShort.SetToolTip(ErrorBoxFileBrowserButton, TextConversion.Translate("Pregled datoteka sa greškom", "View incorrect files"));
             IconToolTipShort.SetToolTip(CompanyLogoBox, TextConversion.Translate("ZalvoLix logo", null));
             IconToolTipLong.SetToolTip(WebSiteLabel,

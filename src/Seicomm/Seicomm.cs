@@ -36,7 +36,7 @@ namespace Seicomm
         private ToolTip IconToolTipMedium = new ToolTip { AutoPopDelay = 3750, ShowAlways = true };
         private ToolTip IconToolTipLong = new ToolTip { AutoPopDelay = 5000, InitialDelay = 500, ReshowDelay = 500, ShowAlways = true };
 
-        public string[] mtt = new string[10];
+        public string[] multipleToolTips = new string[10];
 
         /// <summary>
         /// Parallel to multipleEnToolTipsArray. Both hold ten texts in the same order, so entry i
